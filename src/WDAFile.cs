@@ -468,9 +468,9 @@ namespace WDAViewer
                 fs.Seek(ofs, SeekOrigin.Begin);
                 fs.Read(buf, 0, Nd);
                 ofs = GetTrackOffset(idxTimeTrack);
-                if (tracks[idxTimeTrack].dtype == (int)(TRACK.DTYPE.TIME3))
+                if (tracks[idxTimeTrack].dtype == (int)(TRACK.DTYPE.TIME4))
                 {
-                    // TIME3 packs the date into 4 bytes like FAT date/time: 5 bits of 2-second
+                    // TIME4 packs the date into 4 bytes like FAT date/time: 5 bits of 2-second
                     // units, 6 bits minutes, 5 bits hours, 5 bits day, 4 bits month, 7 bits years
                     // from 1980.
                     s = (buf[ofs] << 1) & 0x1f;
@@ -618,7 +618,7 @@ namespace WDAViewer
                     {
                         // Time tracks are identified by data type and always read, even though
                         // they are disabled.
-                        if (t.dtype == (int)(TRACK.DTYPE.TIME3) || t.dtype == (int)(TRACK.DTYPE.TIME6) || t.dtype == (int)(TRACK.DTYPE.TIME8))
+                        if (t.dtype == (int)(TRACK.DTYPE.TIME4) || t.dtype == (int)(TRACK.DTYPE.TIME6) || t.dtype == (int)(TRACK.DTYPE.TIME8))
                         {
                             DR["DateTime"] = t.GetTrackValue((byte[])recBuf, curOfs);
                             curOfs += t.GetTrackNBytes();
@@ -640,7 +640,7 @@ namespace WDAViewer
                                 n = "cA" + t.name;
                             // Bits are read LSB first; after the 8th bit (mask 0x80) the offset
                             // advances to the next byte.
-                            if (t.dtype == (int)(TRACK.DTYPE.BIT1))
+                            if (t.dtype == (int)(TRACK.DTYPE.BIT))
                             {
                                 isBit = true;
                                 if ((recBuf[curOfs] & BitMask) == BitMask)
@@ -837,13 +837,13 @@ namespace WDAViewer
                     TRACK t = new TRACK(rec_type_ver, nTk, (int)wdaBuf[i]);
                     // Each byte in the track table is a data type. A time type marks the record
                     // timestamp track and is hidden from display, so it takes no display number.
-                    if (wdaBuf[i] >= (int)TRACK.DTYPE.TIME3 && wdaBuf[i] <= (int)TRACK.DTYPE.TIME8)
+                    if (wdaBuf[i] >= (int)TRACK.DTYPE.TIME4 && wdaBuf[i] <= (int)TRACK.DTYPE.TIME8)
                     {
                         idxTimeTrack = i;
                         t.en = 0;
                         t.no = -1;
                     }
-                    else if (wdaBuf[i] >= (int)TRACK.DTYPE.SBIT) //This is not a normal track
+                    else if (wdaBuf[i] >= (int)TRACK.DTYPE.ARRAY) //This is not a normal track
                     {
                         t.en = 0;
                         t.no = -1;
@@ -1020,7 +1020,7 @@ namespace WDAViewer
                 int nBytes = 8;
                 foreach (TRACK t in tracks)
                 {
-                    if (t.dtype == (int)TRACK.DTYPE.BIT1)
+                    if (t.dtype == (int)TRACK.DTYPE.BIT)
                     {
                         nBits++;
                         if (nBits > 7)
@@ -1059,7 +1059,7 @@ namespace WDAViewer
                         // The columns are taken in track order, one per track, so the table must
                         // have the LoadColumn layout.
                         savebuf0 = t.GetTrackValue(DR[colIdx++]);
-                        if (t.dtype == (int)TRACK.DTYPE.BIT1)
+                        if (t.dtype == (int)TRACK.DTYPE.BIT)
                         {
                             if (savebuf0[0] > 0)
                             {

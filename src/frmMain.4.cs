@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using RTGRAPHCONTROLLib;
 using System.IO.Ports;
 
 namespace WDAViewer

@@ -726,7 +726,7 @@ namespace WDAViewer {
         }
         private void bgwkSaveWDA_DoWork(object sender, DoWorkEventArgs e) {
             respSvWDA = curWdaFl.SaveFile((string)e.Argument, records);
-            if (curWdaFl.fileErr != FileError.SUCCESS) tsslSts.Text = curWdaFl.fileErr.ToString() + " : " + curWdaFl.ErrResp;
+            if (curWdaFl.fileErr != WDAFile.FILEERR.No_Error) tsslSts.Text = curWdaFl.fileErr.ToString() + " : " + curWdaFl.ErrResp;
         }
         private void bgwkSaveWDA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             if (respSvWDA) MessageBox.Show("Completed.", "Save To WDA");
