@@ -164,7 +164,6 @@ namespace RtGraphControl
             g.SmoothingMode = SmoothingMode.Default;
             g.Clip = oldClip;
 
-            if (Environment.GetEnvironmentVariable("NOTXT") == "1") return;
             string s1 = first.ToString(fmt);
             string s2 = last.ToString(fmt);
             g.DrawString(s1, Font, Brushes.Black, plot.Left, plot.Bottom + 1);
