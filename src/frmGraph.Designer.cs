@@ -124,7 +124,6 @@ namespace WDAViewer
             this.Name = "frmGraph";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "frmGraph";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmGraph_FormClosed);
             this.Load += new System.EventHandler(this.frmGraph_Load);
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();

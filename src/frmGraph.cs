@@ -103,14 +103,6 @@ namespace WDAViewer
             rtgAna.RefreshGraph();
         }
 
-        private void frmGraph_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            if (vw.fvw == this)
-            {
-                vw.fvw = null;
-            }
-        }
-
         private void tsbPrint_Click(object sender, EventArgs e)
         {
             frmGraphPreview gpPreview = new frmGraphPreview();

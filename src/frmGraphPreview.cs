@@ -175,6 +175,9 @@ namespace WDAViewer
                 // The page settings come from the page-setup dialog, which shares the objects
                 // assigned in Load and tsbPageSetup_Click.
                 prnDoc.DefaultPageSettings = pgSetDlg.PageSettings;
+                // Under Mono the preview leaves its own controller on the document, which
+                // prints nothing: print through the standard one.
+                prnDoc.PrintController = new StandardPrintController();
                 prnDoc.Print();
             }
         }

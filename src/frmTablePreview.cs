@@ -162,6 +162,9 @@ namespace WDAViewer
                 // This makes PrintPage honour the chosen print range instead of rebuilding the
                 // page list. The next preview sets it back to true.
                 vrPrint = false;
+                // Under Mono the preview leaves its own controller on the document, which
+                // prints nothing: print through the standard one.
+                prnDoc.PrintController = new StandardPrintController();
                 prnDoc.Print();
             }
         }
