@@ -226,8 +226,9 @@ namespace WDAViewer
 
 		/// <summary>
 		/// The result is chosen by the button caption, so the captions set in InitMSGBox must match
-		/// these cases exactly. The form is hidden rather than closed, so the caller can read res
-		/// afterwards.
+		/// these cases exactly. Setting DialogResult ends ShowDialog and hides the form without
+		/// disposing it, so the caller can read res afterwards; under Mono a plain Hide() leaves
+		/// the other windows disabled.
 		/// </summary>
 		private void Button_Click(object sender, System.EventArgs e)
 		{
@@ -240,7 +241,7 @@ namespace WDAViewer
 				case "Abort":	res = DialogResult.Abort; break;
 				case "Ignore":	res = DialogResult.Ignore; break;
 			}
-			Hide();
+			DialogResult = res;
 		}
 	}
 }

@@ -248,8 +248,9 @@ namespace WDAViewer
                         // short of the right margin.
                         iCellWidth = (int)Math.Floor(cw * ((double)m.Width / tcw));
                         // This is overwritten for every visible column, so the header height
-                        // follows the last visible column's text.
-                        iHeaderHeight = (int)(g.MeasureString(GridCol.HeaderText, GridCol.InheritedStyle.Font, iCellWidth).Height) + 11;
+                        // follows the last visible column's text. Mono leaves the inherited font
+                        // null, so the grid's font stands in.
+                        iHeaderHeight = (int)(g.MeasureString(GridCol.HeaderText, GridCol.InheritedStyle.Font ?? dtgvRecords.Font, iCellWidth).Height) + 11;
                         arrColumnLefts.Add(iLeft);
                         arrColumnWidths.Add(iCellWidth);
                         iLeft += iCellWidth;
