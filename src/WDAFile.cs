@@ -494,9 +494,9 @@ namespace WDAViewer
                     s = buf[ofs + 0];
                     mi = buf[ofs + 1];
                     h = buf[ofs + 2];
-                    d = buf[ofs + 3];
-                    // TIME8 skips byte 4; the year is a little-endian 16-bit value in bytes 6 and
-                    // 7.
+                    // TIME8 skips byte 3 (day of week); the year is a little-endian 16-bit value
+                    // in bytes 6 and 7.
+                    d = buf[ofs + 4];
                     m = buf[ofs + 5];
                     y = buf[ofs + 7] * 256 + buf[ofs + 6];
                 }
@@ -612,6 +612,7 @@ namespace WDAViewer
                     DR = dtTb.NewRow();
                     BitMask = 1;
                     curOfs = 0;
+                    isBit = false;
                     DR["DateTime"] = dt;
                     dt = dt.AddSeconds(itv);
                     foreach (TRACK t in tracks)

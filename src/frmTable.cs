@@ -130,9 +130,8 @@ namespace WDAViewer
             {
                 foreach (TRACK track in vw.Tags)
                 {
-                    // Matches on HeaderText, which for tag columns is name plus unit, while the
-                    // track name is the tag name alone.
-                    if (track.name == column.HeaderText)
+                    // Tag columns are named after their tag; the header adds the unit.
+                    if (track.name == column.Name)
                     {
                         if (track.used > 0)
                         {
@@ -309,6 +308,7 @@ namespace WDAViewer
             // Setting Print Max.
             this.pgSet = tbPreview.pgSet;
             this.prnSet = tbPreview.prnSet;
+            savePageSetting(pgSet);
             tbPreview.Dispose();
         }
 

@@ -302,6 +302,7 @@ namespace WDAViewer
                     iTop += iHeaderHeight;
                 }
                 j = -1;
+                int v = 0;
                 foreach (DataGridViewColumn GridCol in dtgvRecords.Columns)
                 {
                     if (GridCol.Visible == true)
@@ -309,9 +310,9 @@ namespace WDAViewer
                         int cl, cw;
                         string sRow = "";
                         Color sBkgrCol = Color.White;
-                        // j starts at -1 so the first visible column shows the running row number.
-                        // Visible column n+1 then shows record field n, which is why the layout
-                        // lists are read at j+1.
+                        // j starts at -1 so the first column shows the running row number, and
+                        // column n+1 shows record field n. The layout lists hold the visible
+                        // columns only, so they are read at v, the visible column count so far.
                         if (j == -1)
                         {
                             sRow = (recOffset + iRow + 1).ToString();
@@ -341,9 +342,10 @@ namespace WDAViewer
                                 }
                                 if(track.alarmID != -1) sBkgrCol = System.Drawing.Color.FromArgb(clr);
                             }
-                            cl = arrColumnLefts[j+1];
-                            cw = arrColumnWidths[j+1];
+                            cl = arrColumnLefts[v];
+                            cw = arrColumnWidths[v];
                         }
+                        v++;
                         if (!vprn)
                         {
                             g.FillRectangle(new SolidBrush(sBkgrCol), new Rectangle(cl, iTop, cw, iCellHeight));
