@@ -1,0 +1,472 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using RtGraphControl;
+using Xunit;
+
+namespace WDAViewer.Tests
+{
+    /// <summary>
+    /// One test a job, driven through the main window as a user drives it.
+    /// </summary>
+    public class JobTests
+    {
+        string dir = Ui.TempDir();
+        string ini;
+        frmMain main;
+
+        public JobTests()
+        {
+            ini = Path.Combine(dir, "settings.xml");
+            new WdaBuilder { Device = "LoggerA", Records = 120 }.Save(dir, "site_a.wda");
+            new WdaBuilder { Device = "LoggerB", Start = new DateTime(2026, 3, 2, 10, 0, 0) }.Save(dir, "site_b.WDA");
+        }
+
+        void Start(int w = 800, int h = 600)
+        {
+            InitFileXML init = new InitFileXML();
+            init.Setting.currDataPath = dir;
+            init.Setting.wWin = w;
+            init.Setting.hWin = h;
+            init.Setting.csvSavePath = dir;
+            init.SaveConfigFileXML(ini);
+            main = Ui.Run(() =>
+            {
+                frmMain m = new frmMain();
+                Ui.Set(m, "iniFileName", ini);
+                m.Show();
+                return m;
+            });
+        }
+
+        void CloseMain()
+        {
+            Ui.Run(() => main.Close());
+        }
+
+        T Get<T>(string name)
+        {
+            return Ui.Get<T>(main, name);
+        }
+
+        ListViewItem Select(params string[] names)
+        {
+            ListView lv = Get<ListView>("lstvFile");
+            ListViewItem last = null;
+            foreach (ListViewItem i in lv.Items)
+            {
+                i.Selected = names.Contains(i.SubItems[1].Text);
+                if (i.Selected) last = i;
+            }
+            return last;
+        }
+
+        void OpenSiteA()
+        {
+            Ui.Run(() => { Select("site_a.wda"); Ui.Click(main, "btnFileOpen"); });
+        }
+
+        /// <summary>
+        /// A viewer of every tag, applied as the viewer page does it.
+        /// </summary>
+        VIEWER AddViewer()
+        {
+            return Ui.Run(() =>
+            {
+                Get<TabControl>("tabChart").SelectedIndex = 2;
+                Ui.Click(main, "btnVwAdd");
+                Get<CheckBox>("chkAnaSelAll").Checked = true;
+                Get<CheckBox>("chkDigSelAll").Checked = true;
+                Ui.Click(main, "btnVwApply");
+                Get<ListView>("lstvVw").Items[0].Selected = true;
+                return Get<List<VIEWER>>("viewers").Last();
+            });
+        }
+
+        static void MouseDouble(ListView lv, ListViewItem item)
+        {
+            Rectangle r = item.GetBounds(ItemBoundsPortion.Entire);
+            Ui.Call(lv.FindForm(), "lstvFile_MouseDoubleClick", lv, new MouseEventArgs(MouseButtons.Left, 2, r.X + 40, r.Y + r.Height / 2, 0));
+        }
+
+        [Fact]
+        public void Start_OpensOnTheSavedFolderAndSize_AndStoresThemOnExit()
+        {
+            Start(900, 700);
+            Ui.Run(() =>
+            {
+                Assert.Equal(new Size(900, 700), main.Size);
+                Assert.Equal(dir, Get<TextBox>("txtCurrDataPath").Text);
+                main.Size = new Size(820, 640);
+            });
+            CloseMain();
+            InitFileXML back = new InitFileXML();
+            Assert.Equal("OK", back.OpenConfigFileXML(ini));
+            Assert.Equal(820, back.Setting.wWin);
+            Assert.Equal(dir, back.Setting.currDataPath);
+        }
+
+        [Fact]
+        public void Browse_ListsFoldersAndRecordings_AndNamesTheUnreadable()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "sub"));
+            File.WriteAllText(Path.Combine(dir, "broken.wda"), "WISCO no recording");
+            Start();
+            Ui.Run(() =>
+            {
+                ListView lv = Get<ListView>("lstvFile");
+                Assert.Equal(new[] { "..", "site_a.wda", "site_b.WDA", "sub" }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).OrderBy(s => s, StringComparer.Ordinal));
+                ListViewItem a = lv.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "site_a.wda");
+                Assert.Equal(new[] { "LoggerA", "02/03/2026 08:00:00", "02/03/2026 09:59:00", "120" }, a.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(s => s.Text));
+                Assert.Equal("broken.wda : Tail", Get<StatusStrip>("statusStrip1").Items[0].Text);
+
+                MouseDouble(lv, lv.Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == "sub"));
+                Assert.Equal(Path.Combine(dir, "sub"), Get<TextBox>("txtCurrDataPath").Text);
+                Assert.Equal(new[] { ".." }, lv.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                MouseDouble(lv, lv.Items[0]);
+                Assert.Equal(dir, Get<TextBox>("txtCurrDataPath").Text);
+                Assert.Equal(4, lv.Items.Count);
+            });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Delete_RemovesTheSelectedFileOnlyAfterYes()
+        {
+            Start();
+            foreach (string answer in new[] { "No", "Yes" })
+            {
+                Ui.Run(() =>
+                {
+                    Select("site_b.WDA");
+                    Ui.WhenShown<frmMsgBox>(b => new[] { "button1", "button2" }.Select(n => Ui.Get<Button>(b, n)).First(x => x.Text == answer).PerformClick());
+                    Ui.Click(main, "btnFileDelete");
+                });
+                Assert.Equal(answer == "No", File.Exists(Path.Combine(dir, "site_b.WDA")));
+            }
+            Ui.Run(() => Assert.Equal(2, Get<ListView>("lstvFile").Items.Count));
+            CloseMain();
+        }
+
+        [Fact]
+        public void ConvertToCsv_WritesEverySelectedFile_WithTheChosenOptions()
+        {
+            string outDir = Path.Combine(dir, "csv");
+            Directory.CreateDirectory(outDir);
+            Start();
+            Ui.Run(() =>
+            {
+                Select("site_a.wda", "site_b.WDA");
+                Ui.WhenShown<frmSaveCSV>(d =>
+                {
+                    Ui.Get<TextBox>(d, "txtPath").Text = outDir;
+                    Ui.Get<CheckBox>(d, "chkVersion").Checked = false;
+                    Ui.Get<CheckBox>(d, "chkSepDT").Checked = true;
+                    Ui.Get<CheckBox>(d, "chkDigLabel").Checked = true;
+                    Ui.Click(d, "btnOK");
+                });
+                Ui.Click(main, "btnFileConv");
+            });
+            Ui.WaitFor(() => Get<Button>("btnPrgClose").Text == "Close", "conversion");
+            Ui.Run(() => Assert.Equal("Converting to csv file have compelted.", Get<Label>("lblPrgStatus").Text));
+            string[] a = File.ReadAllLines(Path.Combine(outDir, "site_a.csv"));
+            Assert.DoesNotContain(a, l => l.StartsWith("WDA File Version"));
+            Assert.Contains("Device Name :,LoggerA", a);
+            Assert.Contains("No.,Date,Time,Pump,Valve,Temp,Press,", a);
+            Assert.Contains("2,02/03/2026,08:01:00,ON,SHUT,21.5,101,", a);
+            Assert.Equal(121 + Array.IndexOf(a, "No.,Date,Time,Pump,Valve,Temp,Press,"), a.Length);
+            Assert.True(File.Exists(Path.Combine(outDir, "site_b.csv")));
+            Ui.Run(() =>
+            {
+                Ui.Click(main, "btnPrgClose");
+                Assert.False(Get<Panel>("pnPrgConvCSV").Visible);
+            });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Open_ShowsTheRecordingsTags()
+        {
+            Start();
+            OpenSiteA();
+            Ui.Run(() =>
+            {
+                Assert.True(Get<Panel>("pnChart").Visible);
+                DataGridView g = Get<DataGridView>("dtgvTag");
+                Assert.Equal(new[] { "Pump", "Valve", "Temp", "Press" }, g.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
+                Assert.Equal(new object[] { "Digital", "ON:OFF", "Analog", 33.5, 20.0 }, new[] { g.Rows[0].Cells[3].Value, g.Rows[0].Cells[2].Value, g.Rows[2].Cells[3].Value, g.Rows[2].Cells[4].Value, g.Rows[2].Cells[5].Value });
+                Assert.Equal(4, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[6].Style.BackColor).Where(c => c != Color.White).Distinct().Count());
+            });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Tags_UnitAndAlarmEditedInTheGrid_ReachTheTracks()
+        {
+            Start();
+            OpenSiteA();
+            Ui.Run(() =>
+            {
+                Ui.Click(main, "btnAlmAdd");
+                DataGridViewRow temp = Get<DataGridView>("dtgvTag").Rows[2];
+                temp.Cells[2].Value = "degC";
+                temp.Cells[8].Value = "Alarm 1";
+                temp.Cells[6].Style.BackColor = Color.Black;
+                Ui.Click(main, "btnVwAdd");
+                TRACK t = Get<List<TRACK>>("tracks").First(k => k.name == "Temp");
+                Assert.Equal(new object[] { "degC", 0, Color.Black.ToArgb() }, new object[] { t.unit, t.alarmID, t.gcolor });
+            });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Alarms_AddRemoveAndRename_ReachTheTagAlarmList()
+        {
+            Start();
+            OpenSiteA();
+            Ui.Run(() =>
+            {
+                DataGridView g = Get<DataGridView>("dtgvAlarm");
+                Ui.Click(main, "btnAlmAdd");
+                Ui.Click(main, "btnAlmAdd");
+                g.ClearSelection();
+                g.Rows[0].Cells[0].Selected = true;
+                Ui.Click(main, "btnAlmRemove");
+                g.Rows[0].Cells[1].Value = "High";
+                Ui.Call(main, "dtgvAlarm_CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
+                Assert.Equal(new object[] { "None", "High" }, ((DataGridViewComboBoxColumn)Get<DataGridView>("dtgvTag").Columns[8]).Items.Cast<object>());
+                Assert.Equal(1, g.Rows[0].Cells[0].Value);
+
+                g.Rows[0].Cells[2].Value = ">";
+                g.Rows[0].Cells[3].Value = "30";
+                List<ALARM> alarms = Get<List<ALARM>>("alarms");
+                Ui.Call(main, "AlmTbToAlmObj", alarms);
+                Assert.Equal(new object[] { 0, "High", 1, 30.0 }, new object[] { alarms[0].Id, alarms[0].Name, alarms[0].point1.condition, alarms[0].point1.value });
+            });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Viewers_AddApplyRenameAxesAndRemove()
+        {
+            Start();
+            OpenSiteA();
+            VIEWER vw = AddViewer();
+            Ui.Run(() =>
+            {
+                Assert.Equal(new[] { "Temp", "Press", "Pump", "Valve" }, vw.Tags.Select(t => t.name));
+                Get<TextBox>("txtVwName").Text = "Plant";
+                Ui.Call(main, "txtVwName_KeyUp", null, null);
+                Ui.Click(main, "btnVwAddY");
+                DataGridView y = Get<DataGridView>("dtgvYAxis");
+                y.Rows[1].Cells[4].Value = "50";
+                Get<DataGridView>("dtgvXAna").Rows[1].Cells[7].Value = "2";
+                Ui.Click(main, "btnVwApply");
+                Assert.Equal("Plant [4 tags, 2 Yaxis]", Get<ListView>("lstvVw").Items[0].Text);
+                Assert.Equal(new object[] { 2, 50.0, 1 }, new object[] { vw.YAxis.Length, vw.YAxis[1].Max, vw.Tags[1].yxID });
+                Ui.Click(main, "btnVwRemove");
+                Assert.Empty(Get<List<VIEWER>>("viewers"));
+            });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Table_PagesFiltersHidesColumnsAndPrints()
+        {
+            Start();
+            OpenSiteA();
+            AddViewer();
+            frmTable tb = Ui.Run(() => { Ui.Click(main, "btnVwShowTable"); return Ui.Open<frmTable>(); });
+            Ui.Run(() =>
+            {
+                DataGridView g = Ui.Get<DataGridView>(tb, "dtgvRecords");
+                Assert.Equal(100, g.Rows.Count);
+                Ui.Call(tb, "btnRecNext_Click", null, EventArgs.Empty);
+                Assert.Equal(20, g.Rows.Count);
+                Assert.Equal(new object[] { 101, 20.0, 200.0, "OFF", "OPEN" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex != 1).Select(c => c.Value));
+
+                Ui.Get<DateTimePicker>(tb, "dtpStart").Value = new DateTime(2026, 3, 2, 9, 0, 0);
+                Ui.Call(tb, "tsbApply_Click", null, EventArgs.Empty);
+                Assert.Equal(60, g.Rows.Count);
+                Assert.Equal(61, g.Rows[0].Cells[0].Value);
+
+                Ui.WhenShown<frmTableSetting>(s => { Ui.Get<CheckedListBox>(s, "clbTags").SetItemChecked(0, false); Ui.Click(s, "btnOK"); });
+                Ui.Call(tb, "tsbSetting_Click", null, EventArgs.Empty);
+                Assert.False(g.Columns["Temp"].Visible);
+                Assert.True(g.Columns["Press"].Visible);
+            });
+            string pdf = Printed(() => Ui.Call(tb, "tsbPrint_Click", null, EventArgs.Empty));
+            Assert.True(new FileInfo(pdf).Length > 1000);
+            Ui.Run(() => tb.Close());
+            CloseMain();
+        }
+
+        [Fact]
+        public void TablePreview_PageSetupChosenThere_IsInTheSettingsAfterExit()
+        {
+            Start();
+            OpenSiteA();
+            AddViewer();
+            Ui.Run(() =>
+            {
+                Ui.Click(main, "btnVwShowTable");
+                frmTable tb = Ui.Open<frmTable>();
+                Ui.WhenShown<frmTablePreview>(p =>
+                {
+                    Ui.WhenShown(f => f.Text == "Page Setup", d => { Ui.Find<RadioButton>(d, "Landscape").Checked = true; Ui.Press(d, "OK"); });
+                    Ui.Get<ToolStripButton>(p, "tsbPageSetup").PerformClick();
+                    p.Close();
+                });
+                Ui.Call(tb, "tsbPrint_Click", null, EventArgs.Empty);
+                tb.Close();
+            });
+            CloseMain();
+            InitFileXML back = new InitFileXML();
+            back.OpenConfigFileXML(ini);
+            Assert.True(back.Setting.plndScp);
+        }
+
+        [Fact]
+        public void Graph_DrawsTheViewersDataAndPrints()
+        {
+            Start();
+            OpenSiteA();
+            VIEWER vw = AddViewer();
+            frmGraph gr = Ui.Run(() => { Ui.Click(main, "btnVwShowGraph"); return Ui.Open<frmGraph>(); });
+            Ui.Run(() =>
+            {
+                Assert.Same(gr, vw.fvw);
+                Bitmap ana = (Bitmap)Ui.Get<RtGpAnalog>(gr, "rtgAna").GetGraphImage();
+                Bitmap dig = (Bitmap)Ui.Get<RtGpDigital>(gr, "rtgDgt").GetGraphImage();
+                Assert.True(Colours(ana).Contains(Color.FromArgb(vw.Tags[0].gcolor).ToArgb()));
+                Assert.True(Colours(dig).Contains(Color.FromArgb(vw.Tags[2].gcolor).ToArgb()));
+            });
+            string pdf = Printed(() => Ui.Call(gr, "tsbPrint_Click", null, EventArgs.Empty));
+            Assert.True(new FileInfo(pdf).Length > 1000);
+            Ui.Run(() => gr.Close());
+            CloseMain();
+        }
+
+        static HashSet<int> Colours(Bitmap b)
+        {
+            HashSet<int> set = new HashSet<int>();
+            for (int x = 0; x < b.Width; x += 2)
+                for (int y = 0; y < b.Height; y++)
+                    set.Add(b.GetPixel(x, y).ToArgb());
+            return set;
+        }
+
+        /// <summary>
+        /// Opens a print preview with open, presses its Print button and OK in the print dialog,
+        /// closes the preview and returns the PDF the printer stand-in wrote.
+        /// </summary>
+        string Printed(Action open)
+        {
+            string outDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime since = DateTime.Now;
+            Ui.Run(() =>
+            {
+                Ui.WhenShown(f => f is frmTablePreview || f is frmGraphPreview, p =>
+                {
+                    Ui.WhenShown(f => f.Text == "Print", d => Ui.Press(d, "OK", "Print"));
+                    Ui.Get<ToolStripButton>(p, "tsbPrint").PerformClick();
+                    p.Close();
+                });
+                open();
+            });
+            string pdf = null;
+            Ui.WaitFor(() => (pdf = Directory.Exists(outDir) ? Directory.GetFiles(outDir, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) >= since.AddSeconds(-1)) : null) != null, "printed PDF in " + outDir);
+            return pdf;
+        }
+
+        [Fact]
+        public void Merge_TagsAmountsOpenAndSaveAsCsvAndWda()
+        {
+            new WdaBuilder { Device = "LoggerA", Start = new DateTime(2026, 3, 2, 10, 0, 0) }.Save(dir, "site_a2.wda");
+            Start();
+            Ui.Run(() =>
+            {
+                Get<CheckBox>("chkShowMerge").Checked = true;
+                Assert.True(Get<Panel>("pnMerge").Visible);
+                Select("site_a.wda", "site_a2.wda", "site_b.WDA");
+                Ui.Click(main, "btnAdd");
+                ListView files = Get<ListView>("lstvMergeFile");
+                foreach (ListViewItem i in files.Items) i.Selected = i.SubItems[1].Text == "site_b.WDA";
+                Ui.Click(main, "btnRemove");
+                Assert.Equal(2, files.Items.Count);
+                Ui.Click(main, "btnMergeTest");
+            });
+            Ui.WaitFor(() => Get<Panel>("pnMergeOpenSave").Enabled, "merge");
+            Ui.Run(() =>
+            {
+                Assert.Equal(new[] { "Pump 2", "Valve 2", "Temp 2", "Press 2" }, Get<ListView>("lstvMergeTags").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.SubItems[4].Text));
+                Ui.Click(main, "btnMergeOpen");
+                Assert.Equal(4, Get<DataGridView>("dtgvTag").Rows.Count);
+                Assert.Equal(130, Get<DataTable>("records").Rows.Count);
+
+                Get<RadioButton>("rdoSaveCSV").Checked = true;
+                Ui.WhenShown<frmSaveCSV>(d => { Ui.Get<TextBox>(d, "txtName").Text = "merged.csv"; Ui.Click(d, "btnOK"); });
+                Ui.Click(main, "btnSaveFile");
+            });
+            Ui.WaitFor(() => Get<Button>("btnPrgClose").Text == "Close", "merged CSV");
+            Assert.Contains("Device Name :,LoggerA", File.ReadAllLines(Path.Combine(dir, "merged.csv")));
+            string answer = null;
+            Ui.Run(() =>
+            {
+                Ui.Click(main, "btnPrgClose");
+                Get<RadioButton>("rdoSaveWDA").Checked = true;
+                Ui.WhenShown<frmSaveWDA>(d => { Ui.Get<TextBox>(d, "txtPath").Text = dir; Ui.Get<TextBox>(d, "txtName").Text = "merged.wda"; Ui.Click(d, "btnOK"); });
+                Ui.WhenShown(f => f.Text == "Save To WDA", f => { answer = f.Text; f.Close(); });
+                Ui.Click(main, "btnSaveFile");
+            });
+            Ui.WaitFor(() => answer != null, "merged WDA");
+            WDAFile w = new WDAFile();
+            Assert.True(w.OpenFile(Path.Combine(dir, "merged.wda")), w.fileErr.ToString());
+            Assert.Equal(new object[] { 130, new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 10, 9, 0) }, new object[] { w.Nr, w.FirstRec, w.LastRec });
+            CloseMain();
+        }
+
+        [Fact]
+        public void Layout_SavedThenOpenedAfterARestart_BringsBackAlarmsTagsAndViewers()
+        {
+            string cfg = Path.Combine(dir, "layout.xml");
+            Start();
+            OpenSiteA();
+            Ui.Run(() =>
+            {
+                Ui.Click(main, "btnAlmAdd");
+                DataGridViewRow temp = Get<DataGridView>("dtgvTag").Rows[2];
+                temp.Cells[8].Value = "Alarm 1";
+                temp.Cells[6].Style.BackColor = Color.Black;
+            });
+            AddViewer();
+            Ui.Run(() =>
+            {
+                Get<InitFileXML>("initFile").Setting.recentCfgFile = cfg;
+                Ui.WhenShown(f => f.Text.StartsWith("Save"), f => Ui.Press(f, "Save"));
+                Ui.Call(main, "tsbSaveCfg_Click", null, EventArgs.Empty);
+            });
+            Assert.True(File.Exists(cfg));
+            CloseMain();
+
+            Start();
+            OpenSiteA();
+            Ui.Run(() =>
+            {
+                Get<InitFileXML>("initFile").Setting.recentCfgFile = cfg;
+                Ui.WhenShown(f => f.Text.StartsWith("Open"), f => Ui.Press(f, "Open"));
+                Ui.Call(main, "tsbOpenCfg_Click", null, EventArgs.Empty);
+                Assert.Equal("OK", Get<StatusStrip>("statusStrip1").Items[0].Text);
+                Assert.Equal("Alarm 1", Get<DataGridView>("dtgvAlarm").Rows[0].Cells[1].Value);
+                DataGridViewRow temp = Get<DataGridView>("dtgvTag").Rows[2];
+                Assert.Equal(new object[] { "Alarm 1", Color.Black.ToArgb() }, new object[] { temp.Cells[8].Value, temp.Cells[6].Style.BackColor.ToArgb() });
+                Assert.Equal("New Viewer 0 [4 tags, 1 Yaxis]", Get<ListView>("lstvVw").Items[0].Text);
+            });
+            CloseMain();
+        }
+    }
+}
