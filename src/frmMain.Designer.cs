@@ -563,10 +563,10 @@ namespace WDAViewer
             // 
             // rdoSaveWDA
             // 
-            this.rdoSaveWDA.AutoSize = true;
             this.rdoSaveWDA.Checked = true;
             this.rdoSaveWDA.Location = new System.Drawing.Point(10, 22);
             this.rdoSaveWDA.Name = "rdoSaveWDA";
+            this.rdoSaveWDA.Size = new System.Drawing.Size(60, 20);
             this.rdoSaveWDA.TabIndex = 0;
             this.rdoSaveWDA.TabStop = true;
             this.rdoSaveWDA.Text = "WDA";
@@ -574,9 +574,9 @@ namespace WDAViewer
             // 
             // rdoSaveCSV
             // 
-            this.rdoSaveCSV.AutoSize = true;
             this.rdoSaveCSV.Location = new System.Drawing.Point(76, 22);
             this.rdoSaveCSV.Name = "rdoSaveCSV";
+            this.rdoSaveCSV.Size = new System.Drawing.Size(60, 20);
             this.rdoSaveCSV.TabIndex = 1;
             this.rdoSaveCSV.Text = "CSV";
             this.rdoSaveCSV.UseVisualStyleBackColor = true;

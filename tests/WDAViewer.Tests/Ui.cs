@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,6 +17,7 @@ namespace WDAViewer.Tests
     static class Ui
     {
         static Form host;
+        static Exception failure;
 
         static Ui()
         {
@@ -38,12 +40,21 @@ namespace WDAViewer.Tests
 
         public static void Run(Action a)
         {
-            host.Invoke(a);
+            Run<object>(() => { a(); return null; });
         }
 
+        /// <summary>
+        /// Runs f on the UI thread; a minute without an answer, or a fault inside a dialog
+        /// that a WhenShown step drove, fails the test instead of hanging it.
+        /// </summary>
         public static T Run<T>(Func<T> f)
         {
-            return (T)host.Invoke(f);
+            IAsyncResult r = host.BeginInvoke(f);
+            if (!r.AsyncWaitHandle.WaitOne(60000)) throw new TimeoutException("the UI thread did not answer");
+            T res = (T)host.EndInvoke(r);
+            Exception ex = Interlocked.Exchange(ref failure, null);
+            if (ex != null) throw new InvalidOperationException("fault in a dialog step", ex);
+            return res;
         }
 
         public static void WaitFor(Func<bool> cond, string what)
@@ -66,12 +77,22 @@ namespace WDAViewer.Tests
             tm.Interval = 100;
             tm.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     if (f.Visible && match(f))
                     {
                         tm.Stop();
-                        act(f);
+                        try
+                        {
+                            act(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            // A fault here would stop in a modal loop: keep it for Run and close
+                            // the dialogs so that the step that opened them returns.
+                            failure = ex;
+                            foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToArray()) m.Close();
+                        }
                         return;
                     }
                 }
