@@ -53,7 +53,7 @@ namespace WDAViewer
             initFile.OpenConfigFileXML(iniFileName);
             Size = new Size(initFile.Setting.wWin, initFile.Setting.hWin);
             wdaPath = initFile.Setting.currDataPath;
-            if (wdaPath == null || wdaPath == "" || !Directory.Exists(wdaPath)) wdaPath = Directory.GetCurrentDirectory();
+            if (wdaPath == null || wdaPath == "") wdaPath = Directory.GetCurrentDirectory();
             AlmObjToTagTb(alarms);
             EnableTabNav(false);
             ShowPanel(PN_MODE.FILE);

@@ -189,6 +189,22 @@ namespace WDAViewer.Tests
         }
 
         [Fact]
+        public void SaveDialogs_RefuseAnEmptyFolderOrName_AndStayOpen()
+        {
+            Ui.Run(() =>
+            {
+                foreach (Form d in new Form[] { new frmSaveCSV("", "a.csv", 0), new frmSaveCSV("/tmp", "", 0), new frmSaveWDA("/tmp", "") })
+                {
+                    d.Show();
+                    Ui.Click(d, "btnOK");
+                    Assert.False(Ui.Get<bool>(d, "submit"));
+                    Assert.True(d.Visible);
+                    d.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void Open_ShowsTheRecordingsTags()
         {
             Start();
