@@ -80,14 +80,6 @@ namespace RtGraphControl
 
         internal void Add(DateTime[] times, double[] values, Color color, double bottom, double top)
         {
-            if (times == null)
-            {
-                throw new ArgumentNullException("times");
-            }
-            if (values == null)
-            {
-                throw new ArgumentNullException("values");
-            }
             RtTrace tr = new RtTrace();
             tr.Times = times;
             tr.Values = values;
