@@ -38,9 +38,11 @@ namespace WDAViewer
         double minVal;
 
         // Graph colours handed out in track order.
-        static readonly Color[] graphColors = {
+        static readonly Color[] graphColors =
+        {
             Color.Red, Color.Blue, Color.Green, Color.Orange, Color.Purple, Color.Brown,
-            Color.Magenta, Color.Teal, Color.Olive, Color.Navy, Color.DarkCyan, Color.Maroon };
+            Color.Magenta, Color.Teal, Color.Olive, Color.Navy, Color.DarkCyan, Color.Maroon
+        };
 
         public frmMain()
         {
@@ -62,7 +64,8 @@ namespace WDAViewer
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (WindowState == FormWindowState.Normal) {
+            if (WindowState == FormWindowState.Normal)
+            {
                 initFile.Setting.wWin = Width;
                 initFile.Setting.hWin = Height;
             }
@@ -80,17 +83,21 @@ namespace WDAViewer
             lstvFile.BeginUpdate();
             lstvFile.Items.Clear();
             List<string> errs = new List<string>();
-            try {
+            try
+            {
                 DirectoryInfo di = new DirectoryInfo(wdaPath);
                 if (di.Parent != null) AddFileItem(0, "..", null);
                 foreach (DirectoryInfo sub in di.GetDirectories()) AddFileItem(1, sub.Name, null);
-                foreach (FileInfo fi in di.GetFiles()) {
+                foreach (FileInfo fi in di.GetFiles())
+                {
                     if (fi.Extension.ToLower() != ".wda") continue;
                     WDAFile w = new WDAFile();
                     if (w.OpenFile(fi.FullName)) AddFileItem(2, fi.Name, w);
                     else errs.Add(fi.Name + " : " + w.fileErr.ToString());
                 }
-            } catch (SystemException ex) {
+            }
+            catch (SystemException ex)
+            {
                 errs.Add(ex.Message);
             }
             lstvFile.EndUpdate();
@@ -100,7 +107,8 @@ namespace WDAViewer
         {
             ListViewItem item = new ListViewItem("", image);
             item.SubItems.Add(name);
-            if (w != null) {
+            if (w != null)
+            {
                 item.SubItems.Add(w.devName);
                 item.SubItems.Add(w.FirstRec.ToString("dd/MM/yyyy HH:mm:ss"));
                 item.SubItems.Add(w.LastRec.ToString("dd/MM/yyyy HH:mm:ss"));
@@ -113,12 +121,10 @@ namespace WDAViewer
         {
             DirectoryInfo di = Directory.GetParent(wdaPath);
             if (di != null) wdaPath = di.FullName;
-            txtCurrDataPath.Text = wdaPath;
         }
         void EnterFolder(string name)
         {
             wdaPath = Path.Combine(wdaPath, name);
-            txtCurrDataPath.Text = wdaPath;
         }
 
         /// <summary>
@@ -132,9 +138,11 @@ namespace WDAViewer
             msgBox.ShowAniBox(Location, 1);
             msgBox.Show(this);
             msgBox.Refresh();
-            try {
+            try
+            {
                 DataTable dt = null;
-                if (!w.LoadRecords(w.fileName, ref dt)) {
+                if (!w.LoadRecords(w.fileName, ref dt))
+                {
                     tsslSts.Text = w.ErrResp;
                     return;
                 }
@@ -144,7 +152,9 @@ namespace WDAViewer
                 maxVal = w.maxVal;
                 minVal = w.minVal;
                 btnMergeOpen_Click(this, EventArgs.Empty);
-            } finally {
+            }
+            finally
+            {
                 msgBox.Close();
                 msgBox.Dispose();
             }
@@ -156,7 +166,8 @@ namespace WDAViewer
         CONVRESP ConvertToCSV(WDAFile w, string name, string csvFile)
         {
             DataTable rec = null;
-            if (!w.LoadRecords(w.fileName, ref rec)) {
+            if (!w.LoadRecords(w.fileName, ref rec))
+            {
                 SetFileProgress(name, w.ErrResp);
                 return CONVRESP.failed;
             }
