@@ -193,12 +193,7 @@ namespace WDAViewer
 				    return rawDat[ofs];
 
 				case (int)DTYPE.INT8:	//符号あり8bit整数
-					// For bytes above 0x7f this returns 0x7f - b, so 0x80 gives -1 and 0xff gives
-					// -128.
-					if(rawDat[ofs] > 0x7f)
-						return 0x7f - rawDat[ofs];
-					else
-						return rawDat[ofs];
+					return (SByte)rawDat[ofs];
 
 				case (int)DTYPE.USHORT:	//符号なし16bit整数
 				    return BitConverter.ToUInt16(rawDat, ofs);
@@ -224,19 +219,19 @@ namespace WDAViewer
 				case (int)DTYPE.INT64:
 				    return BitConverter.ToInt64(rawDat, ofs);
 
-				// Packed bit fields, low to high: seconds, minutes in bits 5-10, hours in bits
-				// 11-15, day in bits 16-20, month in bits 21-24, year in bits 25-31.
+				// Packed bit fields, low to high: seconds in 2-second units in bits 0-4, minutes in
+				// bits 5-10, hours in bits 11-15, day in bits 16-20, month in bits 21-24, years
+				// from 1980 in bits 25-31.
 				case (int)DTYPE.TIME4:
 				{
 					UInt32		val = (UInt32)BitConverter.ToInt32(rawDat, ofs);
 
-					vvv_sec = (int)(val << 1) & 0x1f;
+					vvv_sec = (int)(val & 0x1f) << 1;
 					vvv_min = (int)(val >> 5) & 0x3f;
 					vvv_hour = (int)(val >> 11) & 0x1f;
 					vvv_day = (int)(val >> 16) & 0x1f;
 					vvv_mon = (int)(val >> 21) & 0x0f;
-					// The year is taken from the raw 7-bit field without adding an offset.
-					return new DateTime((int)(val >> 25) & 0x7f, vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
+					return new DateTime(((int)(val >> 25) & 0x7f) + 1980, vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
 				}
 				case (int)DTYPE.TIME6:
 					vvv_sec = rawDat[ofs + 0];
@@ -304,7 +299,7 @@ namespace WDAViewer
 				case (int)DTYPE.BIT:		return Type.GetType("System.String");
 				case (int)DTYPE.CHAR:		return Type.GetType("System.Char");
 				case (int)DTYPE.BYTE:		return Type.GetType("System.Byte");
-				case (int)DTYPE.INT8:		return Type.GetType("System.Byte");
+				case (int)DTYPE.INT8:		return Type.GetType("System.SByte");
 				case (int)DTYPE.USHORT:		return Type.GetType("System.UInt16");
 				case (int)DTYPE.SHORT:		return Type.GetType("System.Int16");
 				case (int)DTYPE.ULONG:		return Type.GetType("System.UInt32");
@@ -438,7 +433,8 @@ namespace WDAViewer
 				case TRACK.DTYPE.BYTE:
 				case TRACK.DTYPE.INT8: {
 					byte[]	dat = new byte[1];
-					dat[0] = (byte)val;
+					// A Byte as it is, an SByte in two's complement.
+					dat[0] = unchecked((byte)Convert.ToInt32(val));
 					return dat;
 				}
 
@@ -449,11 +445,10 @@ namespace WDAViewer
 					return BitConverter.GetBytes((Int16)val);
 
 				case TRACK.DTYPE.ULONG:
-					// ULONG and LONG are written as 8 bytes here, not 4.
-					return BitConverter.GetBytes((UInt64)val);
+					return BitConverter.GetBytes((UInt32)val);
 
 				case TRACK.DTYPE.LONG:
-					return BitConverter.GetBytes((Int64)val);
+					return BitConverter.GetBytes((Int32)val);
 
 				case TRACK.DTYPE.FLOAT:
 					return BitConverter.GetBytes((Single)val);

@@ -473,7 +473,7 @@ namespace WDAViewer
                     // TIME4 packs the date into 4 bytes like FAT date/time: 5 bits of 2-second
                     // units, 6 bits minutes, 5 bits hours, 5 bits day, 4 bits month, 7 bits years
                     // from 1980.
-                    s = (buf[ofs] << 1) & 0x1f;
+                    s = (buf[ofs] & 0x1f) << 1;
                     mi = ((buf[ofs] >> 5) & 7) | ((buf[ofs + 1] & 7) << 3);
                     h = (buf[ofs + 1] >> 3) & 0x1f;
                     d = (buf[ofs + 2]) & 0x1f;
@@ -707,30 +707,29 @@ namespace WDAViewer
                             {
                                 minVal = val;
                             }
-                            // Outer tracks of the same name accumulate this track's running
-                            // extreme once per record, so their counts count records, not distinct
-                            // values.
+                            // Outer tracks of the same name (a merge) count the merged records
+                            // that hold their max and min.
                             if (extTrack != null && extTrack.Count > 0)
                             {
                                 foreach (TRACK ext in extTrack)
                                 {
                                     if (t.name == ext.name)
                                     {
-                                        if (t.maxVal > ext.maxVal)
+                                        if (val > ext.maxVal)
                                         {
-                                            ext.maxVal = t.maxVal;
+                                            ext.maxVal = val;
                                             ext.maxValCnt = 1;
                                         }
-                                        else if (t.maxVal == ext.maxVal)
+                                        else if (val == ext.maxVal)
                                         {
                                             ext.maxValCnt++;
                                         }
-                                        if (t.minVal < ext.minVal)
+                                        if (val < ext.minVal)
                                         {
-                                            ext.minVal = t.minVal;
+                                            ext.minVal = val;
                                             ext.minValCnt = 1;
                                         }
-                                        else if (t.minVal == ext.minVal)
+                                        else if (val == ext.minVal)
                                         {
                                             ext.minValCnt++;
                                         }

@@ -38,6 +38,7 @@ namespace WDAViewer.Tests
                 Assert.Equal(WdaBuilder.Valve(i).ToString(), r["cDValve"]);
                 Assert.Equal(Math.Round(WdaBuilder.Temp(i), b.TempDecp), Convert.ToDouble(r["cATemp"]));
                 Assert.Equal(WdaBuilder.Press(i), Convert.ToInt32(r["cAPress"]));
+                if (b.LevelType != 0) Assert.Equal(WdaBuilder.Level(i), Convert.ToInt32(r["cALevel"]));
             }
         }
 
@@ -120,10 +121,45 @@ namespace WDAViewer.Tests
         }
 
         [Fact]
-        public void SaveFile_RoundTripsMergedRecordsOverMidnight()
+        public void OpenFile_Time4Stamps_KeepTheirSecondsAndYear()
+        {
+            WdaBuilder b = new WdaBuilder { Time4 = true, Start = new DateTime(2026, 6, 7, 9, 30, 20), Interval = 10, Records = 4 };
+            WDAFile w = Open(b.Save(Dir, "time4.wda"));
+            Assert.Equal(new[] { b.Start, b.Start.AddSeconds(30) }, new[] { w.FirstRec, w.LastRec });
+            AssertRows(Load(w), b);
+        }
+
+        [Fact]
+        public void LoadData_MergedTracksCountTheRecordsHoldingMaxAndMin()
+        {
+            List<TRACK> ext = null;
+            DataTable all = null;
+            foreach (WdaBuilder b in new[] { new WdaBuilder(), new WdaBuilder { Start = new DateTime(2026, 3, 3), Records = 8 } })
+            {
+                // As MergeFile does: one track list for all files, each file loaded into a copy of the table.
+                WDAFile w = Open(b.Save(Dir, "merge" + b.Records + ".wda"));
+                if (ext == null)
+                {
+                    ext = w.tracks.FindAll(t => t.en != 0).ConvertAll(t => t.ShallowCopy());
+                    WDAFile.ResetTrackMaxMin(ext);
+                    all = new DataTable();
+                    WDAFile.LoadColumn(all, ext);
+                }
+                using (FileStream fs = File.OpenRead(w.fileName))
+                    Assert.True(w.LoadData(fs, all.Clone(), ext), w.ErrResp);
+            }
+            // Temp: 33.5 once (first file), 20 in the first record of each; Pump: 1 and 0 in 5 + 4 records each.
+            Assert.Equal(new double[] { 33.5, 1, 20, 2 }, new double[] { ext[2].maxVal, ext[2].maxValCnt, ext[2].minVal, ext[2].minValCnt });
+            Assert.Equal(new double[] { 1, 9, 0, 9 }, new double[] { ext[0].maxVal, ext[0].maxValCnt, ext[0].minVal, ext[0].minValCnt });
+        }
+
+        [Theory]
+        [InlineData(3)]     // INT8, negative values
+        [InlineData(7)]     // LONG
+        public void SaveFile_RoundTripsMergedRecordsOverMidnight(byte levelType)
         {
             // Sunday 23:58: the TIME8 day-of-week byte is 0, the day of month 1, and the records cross into Monday.
-            WdaBuilder b = new WdaBuilder { Start = new DateTime(2026, 3, 1, 23, 58, 0), Records = 5 };
+            WdaBuilder b = new WdaBuilder { Start = new DateTime(2026, 3, 1, 23, 58, 0), Records = 5, LevelType = levelType };
             WDAFile src = Open(b.Save(Dir, "src.wda"));
             DataTable rec = Load(src);
 

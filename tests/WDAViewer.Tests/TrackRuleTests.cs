@@ -38,8 +38,8 @@ namespace WDAViewer.Tests
         [Fact]
         public void GetTrackValue_Int8HighBytesAreNegative()
         {
-            Assert.True(Convert.ToInt32(Read(DT.INT8, 0x80)) < 0);
-            Assert.True(Convert.ToInt32(Read(DT.INT8, 0xFF)) < 0);
+            Assert.Equal((sbyte)-3, Read(DT.INT8, 0xFD));
+            Assert.Equal((sbyte)-128, Read(DT.INT8, 0x80));
         }
 
         [Fact]

@@ -7,8 +7,9 @@ namespace WDAViewer.Tests
 {
     /// <summary>
     /// Writes small recordings in the layout WDAFile.LoadFileInfo reads: header, track types,
-    /// record information, records (a TIME8 stamp, two bit tracks Pump and Valve, a FLOAT Temp
-    /// and a USHORT Press), record count and the 0xAA 0x55 tail.
+    /// record information, records (a TIME8 or TIME4 stamp, two bit tracks Pump and Valve, a FLOAT
+    /// Temp, a USHORT Press and, when LevelType is set, a Level of that type), record count and the
+    /// 0xAA 0x55 tail.
     /// </summary>
     class WdaBuilder
     {
@@ -21,21 +22,25 @@ namespace WDAViewer.Tests
         public int TailCount = -1;      // record count written in the tail, when not Records
         public bool BadTail;
         public byte TempDecp = 1;       // decimal places stored for Temp
+        public bool Time4;              // packed 4-byte stamps instead of TIME8
+        public byte LevelType;          // data type of a last track Level (INT8 3 or LONG 7); 0: none
 
         public static double Temp(int i) { return 20 + (i % 10) * 1.5; }
         public static int Press(int i) { return 100 + i; }
         public static int Pump(int i) { return i % 2; }
         public static int Valve(int i) { return (i / 3) % 2; }
+        public static int Level(int i) { return 2 - 3 * i; }
 
         public byte[] Build()
         {
             byte[] bits = { 0, 0 };
             byte[] anas = { 8, 4 };
-            byte[] types = Concat(new byte[] { 14 }, BitsLast ? anas : bits, BitsLast ? bits : anas);
+            byte[] level = LevelType == 0 ? new byte[0] : new byte[] { LevelType };
+            byte[] types = Concat(new byte[] { (byte)(Time4 ? 12 : 14) }, BitsLast ? anas : bits, BitsLast ? bits : anas, level);
             byte[] bitInfo = Concat(Digital("Pump", "ON", "OFF"), Digital("Valve", "OPEN", "SHUT"));
             byte[] anaInfo = Concat(Analog("Temp", "C", TempDecp), Analog("Press", "kPa", 0));
             byte[] info = NoRecordInfo ? new byte[0] : Concat(Text(Device, 20), new byte[6], new byte[] { 4 },
-                BitsLast ? anaInfo : bitInfo, BitsLast ? bitInfo : anaInfo);
+                BitsLast ? anaInfo : bitInfo, BitsLast ? bitInfo : anaInfo, LevelType == 0 ? new byte[0] : Analog("Level", "m", 0));
 
             List<byte> f = new List<byte>();
             f.AddRange(Encoding.ASCII.GetBytes("WISCO"));
@@ -50,12 +55,19 @@ namespace WDAViewer.Tests
             for (int i = 0; i < Records; i++)
             {
                 DateTime t = Start.AddSeconds(Interval * i);
-                f.AddRange(new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.DayOfWeek, (byte)t.Day, (byte)t.Month });
-                f.AddRange(BitConverter.GetBytes((ushort)t.Year));
+                if (Time4)
+                    f.AddRange(BitConverter.GetBytes(t.Second / 2 | t.Minute << 5 | t.Hour << 11 | t.Day << 16 | t.Month << 21 | (t.Year - 1980) << 25));
+                else
+                {
+                    f.AddRange(new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.DayOfWeek, (byte)t.Day, (byte)t.Month });
+                    f.AddRange(BitConverter.GetBytes((ushort)t.Year));
+                }
                 byte[] bitByte = { (byte)(Pump(i) | (Valve(i) << 1)) };
                 byte[] ana = Concat(BitConverter.GetBytes((float)Temp(i)), BitConverter.GetBytes((ushort)Press(i)));
                 f.AddRange(BitsLast ? ana : bitByte);
                 f.AddRange(BitsLast ? bitByte : ana);
+                if (LevelType == 3) f.Add((byte)Level(i));
+                if (LevelType == 7) f.AddRange(BitConverter.GetBytes(Level(i)));
             }
             f.AddRange(BitConverter.GetBytes(TailCount < 0 ? Records : TailCount));
             f.AddRange(BadTail ? new byte[] { 0x55, 0xAA } : new byte[] { 0xAA, 0x55 });
