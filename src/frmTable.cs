@@ -61,6 +61,10 @@ namespace WDAViewer
             recOfs = 0;
             BuildRecordTable();
             ShowRecordTable(1);
+            // The pickers stand over their spacer labels on toolStrip2, whose items the form's
+            // scaling does not size: each label takes its picker's width.
+            PlaceOver(dtpStart, toolStripLabel12);
+            PlaceOver(dtpEnd, toolStripLabel14);
 
             // Record's Page Setting
             pgSet = new PageSettings();
@@ -246,6 +250,14 @@ namespace WDAViewer
             tslFilter.Text = filterRec.Rows.Count.ToString();
             calPage();
             ShowRecordTable(1);
+        }
+        private void PlaceOver(DateTimePicker dtp, ToolStripItem lbl)
+        {
+            lbl.Width = dtp.Width + 4;
+            toolStrip2.PerformLayout();
+            Rectangle r = lbl.Bounds;
+            r.Offset(toolStrip2.Location);
+            dtp.Location = new Point(r.Left + 2, r.Top + (r.Height - dtp.Height) / 2);
         }
         private void loadPageSetting(PageSettings ps, PrinterSettings prnSet)
         {

@@ -301,6 +301,10 @@ namespace WDAViewer.Tests
             {
                 DataGridView g = Ui.Get<DataGridView>(tb, "dtgvRecords");
                 Assert.Equal(100, g.Rows.Count);
+                // The end picker stands clear of Apply, so the filter can be reached.
+                Rectangle apply = Ui.Get<ToolStripButton>(tb, "tsbApply").Bounds;
+                apply.Offset(Ui.Get<ToolStrip>(tb, "toolStrip2").Location);
+                Assert.False(Ui.Get<DateTimePicker>(tb, "dtpEnd").Bounds.IntersectsWith(apply));
                 Ui.Call(tb, "btnRecNext_Click", null, EventArgs.Empty);
                 Assert.Equal(20, g.Rows.Count);
                 Assert.Equal(new object[] { 101, 20.0, 200.0, "OFF", "OPEN" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex != 1).Select(c => c.Value));
