@@ -9,6 +9,7 @@ namespace WDAViewer
 {
     public partial class frmGraph : Form
     {
+        AppSetting appEnv;
         VIEWER vw;
 
         PrinterSettings prnSet;
@@ -25,9 +26,15 @@ namespace WDAViewer
         public frmGraph(DataTable datTab, VIEWER viewer, List<ALARM> alarm, AppSetting apEnv)
         {
             InitializeComponent();
+            appEnv = apEnv;
             vw = viewer;
             vw.fvw = this;
             this.Text = viewer.Name;
+
+            foreach (yAxis ax in vw.YAxis)
+            {
+                rtgAna.AddYAxis(ax.Name, ax.Unit, ax.Min, ax.Max, ax.Major, ax.Minor, ax.Align);
+            }
 
             // datTab holds the time in column 0, then one column per tag in vw.Tags order.
             DateTime[] times = new DateTime[datTab.Rows.Count];
@@ -64,8 +71,7 @@ namespace WDAViewer
                 else
                 {
                     tagA.Add(t);
-                    yAxis ya = (t.yxID >= 0 && t.yxID < vw.YAxis.Length) ? vw.YAxis[t.yxID] : vw.YAxis[0];
-                    rtgAna.AddTrace(tl.ToArray(), vl.ToArray(), col, ya.Min, ya.Max);
+                    rtgAna.AddTrace(tl.ToArray(), vl.ToArray(), col, (t.yxID >= 0 && t.yxID < vw.YAxis.Length) ? t.yxID : 0);
                 }
 
                 Label lbl = new Label();
@@ -91,6 +97,14 @@ namespace WDAViewer
         {
             pgSet = new PageSettings();
             prnSet = new PrinterSettings();
+            try
+            {
+                frmTable.loadPageSetting(pgSet, prnSet, appEnv);
+            }
+            catch
+            {
+                // A saved setup that this printer does not take leaves its defaults, as in frmTable.
+            }
 
             if (tagD.Count > 0 && tagA.Count > 0)
             {
@@ -130,6 +144,7 @@ namespace WDAViewer
             gpPreview.ShowDialog();
             this.pgSet = gpPreview.pgSet;
             this.prnSet = gpPreview.prnSet;
+            frmTable.savePageSetting(pgSet, appEnv);
             gpPreview.Dispose();
         }
     }

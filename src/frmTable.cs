@@ -74,7 +74,7 @@ namespace WDAViewer
                 // Restores the page settings saved in appEnv. Paper size and source change only
                 // when a name matches one the printer offers. Any exception leaves the printer's
                 // defaults in place.
-                loadPageSetting(pgSet, prnSet);
+                loadPageSetting(pgSet, prnSet, appEnv);
             }
             catch
             {
@@ -259,7 +259,7 @@ namespace WDAViewer
             r.Offset(toolStrip2.Location);
             dtp.Location = new Point(r.Left + 2, r.Top + (r.Height - dtp.Height) / 2);
         }
-        private void loadPageSetting(PageSettings ps, PrinterSettings prnSet)
+        internal static void loadPageSetting(PageSettings ps, PrinterSettings prnSet, AppSetting appEnv)
         {
             // paper size
             foreach (PaperSize pkSize in prnSet.PaperSizes)
@@ -283,7 +283,7 @@ namespace WDAViewer
             ps.Landscape = appEnv.plndScp;
             ps.Margins = new Margins(appEnv.pmLeft, appEnv.pmRight, appEnv.pmTop, appEnv.pmBottom);
         }
-        private void savePageSetting(PageSettings ps)
+        internal static void savePageSetting(PageSettings ps, AppSetting appEnv)
         {
             appEnv.pszName = ps.PaperSize.PaperName;
             appEnv.pszWidth = ps.PaperSize.Width;
@@ -320,7 +320,7 @@ namespace WDAViewer
             // Setting Print Max.
             this.pgSet = tbPreview.pgSet;
             this.prnSet = tbPreview.prnSet;
-            savePageSetting(pgSet);
+            savePageSetting(pgSet, appEnv);
             tbPreview.Dispose();
         }
 

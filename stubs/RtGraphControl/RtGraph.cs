@@ -1,7 +1,7 @@
 // Stand-in for the maker's graph control library (RtGraphControl), which cannot be had.
 // It offers only what WDAViewer calls: frmGraphPreview uses GetGraphImage, OverRideImage and
-// RefreshGraph, and frmGraph hands over its traces with AddTrace. Everything drawn comes from
-// the values handed in.
+// RefreshGraph, and frmGraph hands over its Y axes with AddYAxis and its traces with AddTrace.
+// Everything drawn comes from the values handed in.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,6 +25,21 @@ namespace RtGraphControl
         {
             get { return Math.Min(Times.Length, Values.Length); }
         }
+    }
+
+    /// <summary>
+    /// One Y axis of the analog graph: its range, the step between labels, the minor divisions
+    /// of a step and its side (Align 0 left, any other value right).
+    /// </summary>
+    internal class RtAxis
+    {
+        public string Name;
+        public string Unit;
+        public double Bottom;
+        public double Top;
+        public double Major;
+        public double Minor;
+        public int Align;
     }
 
     /// <summary>
@@ -94,6 +109,18 @@ namespace RtGraphControl
         /// </summary>
         internal abstract void DrawTraces(Graphics g, Rectangle plot, double t0, double t1);
 
+        /// <summary>
+        /// The widths that the axes beside the plot take on its left and right.
+        /// </summary>
+        internal virtual void AxisWidths(Graphics g, out int left, out int right)
+        {
+            left = right = 0;
+        }
+
+        internal virtual void DrawAxes(Graphics g, Rectangle plot, int h)
+        {
+        }
+
         internal static float XOf(DateTime t, Rectangle plot, double t0, double t1)
         {
             return (float)(plot.Left + (t.Ticks - t0) * plot.Width / (t1 - t0));
@@ -104,7 +131,9 @@ namespace RtGraphControl
             g.Clear(BackColor);
             string fmt = "yyyy-MM-dd HH:mm:ss";
             int txtH = (int)Math.Ceiling(g.MeasureString(fmt, Font).Height);
-            Rectangle plot = new Rectangle(margin, margin, w - 2 * margin - 1, h - 2 * margin - txtH - 1);
+            int left, right;
+            AxisWidths(g, out left, out right);
+            Rectangle plot = new Rectangle(margin + left, margin, w - 2 * margin - left - right - 1, h - 2 * margin - txtH - 1);
             if (plot.Width < 2 || plot.Height < 2)
             {
                 return;
@@ -136,6 +165,7 @@ namespace RtGraphControl
                 }
             }
             g.DrawRectangle(Pens.Gray, plot);
+            DrawAxes(g, plot, h);
 
             if (first > last)
             {
@@ -216,13 +246,129 @@ namespace RtGraphControl
     /// </summary>
     public class RtGpAnalog : RtGpBase
     {
+        private const int tick = 5;
+
+        internal readonly List<RtAxis> axes = new List<RtAxis>();
+
         /// <summary>
-        /// Adds a trace. values[i] belongs to times[i]; times must be in ascending order.
-        /// bottom and top are the values at the lower and upper edge of the graph.
+        /// Adds a Y axis beside the plot, outside the ones already on its side: a label at every
+        /// major step from bottom to top (only bottom and top when major is 0), minor divisions
+        /// per step marked by short ticks, and "name [unit]" as its title.
         /// </summary>
-        public void AddTrace(DateTime[] times, double[] values, Color color, double bottom, double top)
+        public void AddYAxis(string name, string unit, double bottom, double top, double major, double minor, int align)
         {
-            Add(times, values, color, bottom, top);
+            RtAxis ax = new RtAxis();
+            ax.Name = name;
+            ax.Unit = unit;
+            ax.Bottom = bottom;
+            ax.Top = top;
+            ax.Major = major;
+            ax.Minor = minor;
+            ax.Align = align;
+            axes.Add(ax);
+        }
+
+        /// <summary>
+        /// Adds a trace, scaled to the range of the axis numbered yAxis in the order AddYAxis
+        /// added them. values[i] belongs to times[i]; times must be in ascending order.
+        /// </summary>
+        public void AddTrace(DateTime[] times, double[] values, Color color, int yAxis)
+        {
+            Add(times, values, color, axes[yAxis].Bottom, axes[yAxis].Top);
+        }
+
+        private static string Title(RtAxis ax)
+        {
+            return string.IsNullOrEmpty(ax.Unit) ? ax.Name : ax.Name + " [" + ax.Unit + "]";
+        }
+
+        /// <summary>
+        /// The labelled values: every major step from bottom to top, or bottom and top alone.
+        /// </summary>
+        private static List<double> Labels(RtAxis ax)
+        {
+            List<double> vals = new List<double>();
+            if (ax.Major <= 0)
+            {
+                vals.Add(ax.Bottom);
+                vals.Add(ax.Top);
+                return vals;
+            }
+            for (int k = 0; ax.Bottom + k * ax.Major <= ax.Top + ax.Major * 1e-9; k++)
+            {
+                vals.Add(ax.Bottom + k * ax.Major);
+            }
+            return vals;
+        }
+
+        private int AxisWidth(Graphics g, RtAxis ax)
+        {
+            float lw = 0;
+            foreach (double v in Labels(ax))
+            {
+                lw = Math.Max(lw, g.MeasureString(v.ToString(), Font).Width);
+            }
+            return tick + (int)Math.Ceiling(lw) + (int)Math.Ceiling(g.MeasureString(Title(ax), Font).Height) + 6;
+        }
+
+        internal override void AxisWidths(Graphics g, out int left, out int right)
+        {
+            left = right = 0;
+            foreach (RtAxis ax in axes)
+            {
+                if (ax.Align == 0)
+                    left += AxisWidth(g, ax);
+                else
+                    right += AxisWidth(g, ax);
+            }
+        }
+
+        internal override void DrawAxes(Graphics g, Rectangle plot, int h)
+        {
+            int ofsL = 0, ofsR = 0;
+            foreach (RtAxis ax in axes)
+            {
+                int aw = AxisWidth(g, ax);
+                // side is -1 on the left, where labels and title lie left of the axis line.
+                int side = (ax.Align == 0) ? -1 : 1;
+                int x0 = (side < 0) ? plot.Left - ofsL : plot.Right + ofsR;
+                if (side < 0)
+                    ofsL += aw;
+                else
+                    ofsR += aw;
+                g.DrawLine(Pens.Black, x0, plot.Top, x0, plot.Bottom);
+
+                double span = (ax.Top == ax.Bottom) ? 1 : ax.Top - ax.Bottom;
+                if (ax.Major > 0 && ax.Minor > 1)
+                {
+                    double step = ax.Major / ax.Minor;
+                    for (int k = 1; ax.Bottom + k * step < ax.Top; k++)
+                    {
+                        float y = (float)(plot.Bottom - k * step * plot.Height / span);
+                        g.DrawLine(Pens.Black, x0, y, x0 + side * tick / 2, y);
+                    }
+                }
+                foreach (double v in Labels(ax))
+                {
+                    float y = (float)(plot.Bottom - (v - ax.Bottom) * plot.Height / span);
+                    g.DrawLine(Pens.Black, x0, y, x0 + side * tick, y);
+                    string txt = v.ToString();
+                    SizeF sz = g.MeasureString(txt, Font);
+                    float x = (side < 0) ? x0 - tick - 1 - sz.Width : x0 + tick + 1;
+                    float ty = Math.Max(0, Math.Min(h - sz.Height, y - sz.Height / 2));
+                    g.DrawString(txt, Font, Brushes.Black, x, ty);
+                }
+
+                // The title reads bottom to top along the outer edge of the axis.
+                string title = Title(ax);
+                SizeF tsz = g.MeasureString(title, Font);
+                float tx = (side < 0) ? x0 - aw + 2 : x0 + aw - 2 - tsz.Height;
+                GraphicsState st = g.Save();
+                g.TranslateTransform(tx, plot.Top + (plot.Height + tsz.Width) / 2);
+                g.RotateTransform(-90);
+                g.DrawString(title, Font, Brushes.Black, 0, 0);
+                g.Restore(st);
+            }
         }
 
         internal override void DrawTraces(Graphics g, Rectangle plot, double t0, double t1)

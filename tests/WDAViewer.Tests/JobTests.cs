@@ -356,14 +356,38 @@ namespace WDAViewer.Tests
             Start();
             OpenSiteA();
             VIEWER vw = AddViewer();
+            AppSetting set = Ui.Run(() => Get<InitFileXML>("initFile").Setting);
+            set.pmLeft = 37;
+            // Temp on a second axis, on the right.
+            vw.YAxis = new[] { vw.YAxis[0], new yAxis(1, "TempAx", "C", 250, 0, 50, 5, 1) };
+            vw.Tags[0].yxID = 1;
             frmGraph gr = Ui.Run(() => { Ui.Click(main, "btnVwShowGraph"); return Ui.Open<frmGraph>(); });
             Ui.Run(() =>
             {
                 Assert.Same(gr, vw.fvw);
-                Bitmap ana = (Bitmap)Ui.Get<RtGpAnalog>(gr, "rtgAna").GetGraphImage();
+                RtGpAnalog rtg = Ui.Get<RtGpAnalog>(gr, "rtgAna");
+                Bitmap ana = (Bitmap)rtg.GetGraphImage();
                 Bitmap dig = (Bitmap)Ui.Get<RtGpDigital>(gr, "rtgDgt").GetGraphImage();
                 Assert.True(Colours(ana).Contains(Color.FromArgb(vw.Tags[0].gcolor).ToArgb()));
                 Assert.True(Colours(dig).Contains(Color.FromArgb(vw.Tags[2].gcolor).ToArgb()));
+
+                // Every axis reaches the graph control, and Temp's trace has its axis's range.
+                string[] f = { "Name", "Unit", "Bottom", "Top", "Major", "Minor", "Align" };
+                Assert.Equal(vw.YAxis.Select(y => string.Join(",", y.Name, y.Unit, y.Min, y.Max, y.Major, y.Minor, y.Align)),
+                    Ui.Get<System.Collections.IEnumerable>(rtg, "axes").Cast<object>().Select(x => string.Join(",", f.Select(n => x.GetType().GetField(n).GetValue(x)))));
+                object temp = Ui.Get<System.Collections.IList>(rtg, "traces")[0];
+                Assert.Equal(new object[] { 0.0, 250.0 }, new[] { "Bottom", "Top" }.Select(n => temp.GetType().GetField(n).GetValue(temp)));
+
+                // The page setup comes from the settings, and what the preview chose goes back.
+                Assert.Equal(37, Ui.Get<System.Drawing.Printing.PageSettings>(gr, "pgSet").Margins.Left);
+                Ui.WhenShown<frmGraphPreview>(p =>
+                {
+                    Ui.WhenShown(d => d.Text == "Page Setup", d => { Ui.Find<RadioButton>(d, "Landscape").Checked = true; Ui.Press(d, "OK"); });
+                    Ui.Get<ToolStripButton>(p, "tsbPageSetup").PerformClick();
+                    p.Close();
+                });
+                Ui.Call(gr, "tsbPrint_Click", null, EventArgs.Empty);
+                Assert.True(set.plndScp);
             });
             string pdf = Printed(() => Ui.Call(gr, "tsbPrint_Click", null, EventArgs.Empty));
             Assert.True(new FileInfo(pdf).Length > 1000);
