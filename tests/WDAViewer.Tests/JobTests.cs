@@ -423,8 +423,14 @@ namespace WDAViewer.Tests
                 open();
             });
             string pdf = null;
-            Ui.WaitFor(() => (pdf = Directory.Exists(outDir) ? Directory.GetFiles(outDir, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) >= since.AddSeconds(-1)) : null) != null, "printed PDF in " + outDir);
+            Ui.WaitFor(() => (pdf = Directory.Exists(outDir) ? Directory.GetFiles(outDir, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) >= since.AddSeconds(-1) && Complete(f)) : null) != null, "printed PDF in " + outDir);
             return pdf;
+        }
+
+        // The printer stand-in writes the PDF as it goes: it is whole once it ends with %%EOF.
+        static bool Complete(string pdf)
+        {
+            return File.ReadAllText(pdf).TrimEnd().EndsWith("%%EOF");
         }
 
         [Fact]
