@@ -186,8 +186,7 @@ namespace WDAViewer
 					return rawDat[ofs];
 
 				case (int)DTYPE.CHAR:
-				    // ToChar reads two bytes, although this type is counted as one byte.
-				    return BitConverter.ToChar(rawDat, ofs);
+				    return (char)rawDat[ofs];
 
 				case (int)DTYPE.BYTE:
 				    return rawDat[ofs];
@@ -271,8 +270,7 @@ namespace WDAViewer
 				}
 
 				case (int)DTYPE.STRING:
-					// This yields hex pairs joined by dashes (for example "41-42"), not text.
-					return System.BitConverter.ToString(rawDat, ofs, nByte);
+					return Encoding.ASCII.GetString(rawDat, ofs, nByte);
 
 				default:
 					return 0;
@@ -376,7 +374,7 @@ namespace WDAViewer
 		/// <returns>BCD値</returns>
 		private static byte[] UintToBCD(Object val, int szByte)
 		{
-			uint	wkex = (uint)val;
+			uint	wkex = Convert.ToUInt32(val);
 			uint	bcd = 0, wk;
 			uint	dig;
 
@@ -395,7 +393,9 @@ namespace WDAViewer
 				bcd |= wk;
 				dig /= 10;
 			}
-			return BitConverter.GetBytes(bcd);
+			byte[]	dat = BitConverter.GetBytes(bcd);
+			Array.Resize(ref dat, szByte);
+			return dat;
 		}
 
 		/// <summary>
@@ -462,10 +462,10 @@ namespace WDAViewer
 				case TRACK.DTYPE.INT64:
 					return BitConverter.GetBytes((Int64)val);
 
-				case TRACK.DTYPE.TIME4:
-					// TIME4 is written as an 8-byte FILETIME, not in the packed format that the
-					// reader uses.
-					return BitConverter.GetBytes(((DateTime)val).ToFileTime());
+				case TRACK.DTYPE.TIME4: {	// packed as the reader reads it
+					DateTime	dt = (DateTime)val;
+					return BitConverter.GetBytes((UInt32)((dt.Year - 1980) << 25 | dt.Month << 21 | dt.Day << 16 | dt.Hour << 11 | dt.Minute << 5 | dt.Second >> 1));
+				}
 
 				case TRACK.DTYPE.TIME6: {	//48bit秒百24時分秒
 					byte[]	dat = new byte[6];
@@ -475,8 +475,8 @@ namespace WDAViewer
 					dat[2] = (byte)((DateTime)val).Hour;
 					dat[3] = (byte)((DateTime)val).Day;
 					dat[4] = (byte)((DateTime)val).Month;
-					// Only the low byte of the full year is written, while the reader adds 2000.
-					dat[5] = (byte)((DateTime)val).Year;
+					// The year counted from 2000, as the reader adds it.
+					dat[5] = (byte)(((DateTime)val).Year - 2000);
 					return dat;
 				}
 

@@ -621,16 +621,15 @@ namespace WDAViewer
                         // they are disabled.
                         if (t.dtype == (int)(TRACK.DTYPE.TIME4) || t.dtype == (int)(TRACK.DTYPE.TIME6) || t.dtype == (int)(TRACK.DTYPE.TIME8))
                         {
-                            DR["DateTime"] = t.GetTrackValue((byte[])recBuf, curOfs);
-                            curOfs += t.GetTrackNBytes();
-                            // A pending partial bit byte is skipped only after the time value has
-                            // been read at the current offset.
+                            // A pending partial bit byte is closed first, matching GetTrackOffset.
                             if (isBit)
                             {
                                 BitMask = 1;
                                 curOfs++;
                                 isBit = false;
                             }
+                            DR["DateTime"] = t.GetTrackValue((byte[])recBuf, curOfs);
+                            curOfs += t.GetTrackNBytes();
                         }
                         else if (t.en == 1)
                         {
@@ -739,8 +738,13 @@ namespace WDAViewer
                         }
                         else
                         {
-                            // Disabled non-time tracks are skipped by byte size without closing a
-                            // pending bit byte, unlike the enabled branch.
+                            // Disabled non-time tracks are skipped by byte size after closing a
+                            // pending bit byte, as in the enabled branch.
+                            if (isBit)
+                            {
+                                curOfs++;
+                                isBit = false;
+                            }
                             curOfs += t.GetTrackNBytes();
                             BitMask = 1;
                         }
@@ -761,19 +765,23 @@ namespace WDAViewer
         //---------------------//
         public bool LoadRecords(string fname, ref DataTable datTable)
         {
+            FileStream fStm = null;
             try
             {
-                FileStream fStm = System.IO.File.OpenRead(fname);
+                fStm = System.IO.File.OpenRead(fname);
                 datTable = new DataTable("Single");
                 this.ResetTrackMaxMin();
                 this.LoadColumn(datTable);
                 bool rt = LoadData(fStm, datTable);
-                // The stream is not closed if LoadData throws rather than returning false.
                 fStm.Close();
                 return rt;
             }
             catch (System.SystemException e)
             {
+                if (fStm != null)
+                {
+                    fStm.Close();
+                }
                 ErrResp = e.Message;
                 return false;
             }
@@ -784,9 +792,10 @@ namespace WDAViewer
         //-----------------//
         public bool LoadFileInfo(string fname)
         {
+            FileStream fStm = null;
             try
             {
-                FileStream fStm = File.OpenRead(fname);
+                fStm = File.OpenRead(fname);
                 fileName = fname;
                 byte[] wdaBuf = new byte[6];
                 // The last 6 bytes of the file are the tail: a 4-byte little-endian record count
@@ -795,10 +804,9 @@ namespace WDAViewer
                 fStm.Seek(fStm.Length - 6, SeekOrigin.Begin);
                 fStm.Read(wdaBuf, 0, 6);
                 Nr = BitConverter.ToInt32(wdaBuf, 0);
-                // On a bad tail the stream is returned without being closed, unlike the other
-                // early returns below.
                 if (wdaBuf[4] != 0xAA || wdaBuf[5] != 0x55)
                 {
+                    fStm.Close();
                     fileErr = FILEERR.Tail;
                     return false;
                 }
@@ -932,15 +940,19 @@ namespace WDAViewer
                 }
                 // Needs tracks, Nd and ofsD all set, so it must come after the record information
                 // is parsed.
-                FirstRec = GetRecordTime(fStm, 0);
-                // With Nr = 0 this asks for record -1.
-                LastRec = GetRecordTime(fStm, Nr - 1);
+                // A file with no records has no record times; both take the creation time.
+                FirstRec = (Nr > 0) ? GetRecordTime(fStm, 0) : create;
+                LastRec = (Nr > 0) ? GetRecordTime(fStm, Nr - 1) : create;
                 fileErr = FILEERR.No_Error;
                 fStm.Close();
                 return true;
             }
             catch (System.SystemException e)
             {
+                if (fStm != null)
+                {
+                    fStm.Close();
+                }
                 ErrResp = e.Message;
                 fileErr = FILEERR.Unexpected;
                 return false;
@@ -1020,6 +1032,12 @@ namespace WDAViewer
                 int nBytes = 8;
                 foreach (TRACK t in tracks)
                 {
+                    // Only shown tracks are saved, as in the track table above and in the table's
+                    // columns (LoadColumn).
+                    if (t.en != 1)
+                    {
+                        continue;
+                    }
                     if (t.dtype == (int)TRACK.DTYPE.BIT)
                     {
                         nBits++;
@@ -1056,8 +1074,12 @@ namespace WDAViewer
                     byte mask = 1;
                     foreach (TRACK t in tracks)
                     {
-                        // The columns are taken in track order, one per track, so the table must
-                        // have the LoadColumn layout.
+                        // The columns are taken in track order, one per shown track, so the table
+                        // must have the LoadColumn layout.
+                        if (t.en != 1)
+                        {
+                            continue;
+                        }
                         savebuf0 = t.GetTrackValue(DR[colIdx++]);
                         if (t.dtype == (int)TRACK.DTYPE.BIT)
                         {

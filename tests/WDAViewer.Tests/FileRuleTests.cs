@@ -111,12 +111,15 @@ namespace WDAViewer.Tests
             Assert.Equal(0, w.minVal);
         }
 
-        [Fact]
-        public void LoadRecords_BitTracksLast_EveryRecordRead()
+        [Theory]
+        [InlineData(true, false, 0)]    // bits at the end of a record must not shift the next record
+        [InlineData(false, true, 0)]    // the time stamp stands behind the bits
+        [InlineData(false, false, 2)]   // a hidden ARRAY track stands between the bits
+        public void LoadRecords_PartialBitByte_IsClosedBeforeTheNextTrack(bool bitsLast, bool timeAfterBits, int arrayAfterPump)
         {
-            // A partial bit byte at the end of a record must not shift the next record.
-            WdaBuilder b = new WdaBuilder { BitsLast = true };
-            WDAFile w = Open(b.Save(Dir, "bitslast.wda"));
+            WdaBuilder b = new WdaBuilder { BitsLast = bitsLast, TimeAfterBits = timeAfterBits, ArrayAfterPump = arrayAfterPump };
+            WDAFile w = Open(b.Save(Dir, "bits" + bitsLast + timeAfterBits + arrayAfterPump + ".wda"));
+            Assert.Equal(b.Start.AddMinutes(9), w.LastRec);
             AssertRows(Load(w), b);
         }
 
@@ -154,23 +157,28 @@ namespace WDAViewer.Tests
         }
 
         [Theory]
-        [InlineData(3)]     // INT8, negative values
-        [InlineData(7)]     // LONG
-        public void SaveFile_RoundTripsMergedRecordsOverMidnight(byte levelType)
+        [InlineData(3, false)]      // INT8, negative values
+        [InlineData(7, false)]      // LONG
+        [InlineData(0, true)]       // the loaded file itself, with its hidden time and ARRAY tracks
+        public void SaveFile_RoundTripsMergedRecordsOverMidnight(byte levelType, bool asLoaded)
         {
             // Sunday 23:58: the TIME8 day-of-week byte is 0, the day of month 1, and the records cross into Monday.
-            WdaBuilder b = new WdaBuilder { Start = new DateTime(2026, 3, 1, 23, 58, 0), Records = 5, LevelType = levelType };
+            WdaBuilder b = new WdaBuilder { Start = new DateTime(2026, 3, 1, 23, 58, 0), Records = 5, LevelType = levelType, ArrayAfterPump = asLoaded ? 2 : 0 };
             WDAFile src = Open(b.Save(Dir, "src.wda"));
             DataTable rec = Load(src);
 
             // As MergeFile builds it: copies of the shown tracks only.
-            WDAFile merged = new WDAFile();
-            merged.devName = "Logger";
-            merged.tracks = src.tracks.FindAll(t => t.en != 0).ConvertAll(t => t.ShallowCopy());
-            merged.FirstRec = (DateTime)rec.Rows[0][0];
-            merged.LastRec = (DateTime)rec.Rows[rec.Rows.Count - 1][0];
-            merged.Nr = rec.Rows.Count;
-            merged.nTk = merged.tracks.Count;
+            WDAFile merged = src;
+            if (!asLoaded)
+            {
+                merged = new WDAFile();
+                merged.devName = "Logger";
+                merged.tracks = src.tracks.FindAll(t => t.en != 0).ConvertAll(t => t.ShallowCopy());
+                merged.FirstRec = (DateTime)rec.Rows[0][0];
+                merged.LastRec = (DateTime)rec.Rows[rec.Rows.Count - 1][0];
+                merged.Nr = rec.Rows.Count;
+                merged.nTk = merged.tracks.Count;
+            }
             string path = Path.Combine(Dir, "saved.wda");
             Assert.True(merged.SaveFile(path, rec), merged.ErrResp);
 

@@ -52,7 +52,7 @@ namespace WDAViewer.Tests
         }
 
         [Fact]
-        public void WriterAndReaderAgree_Time8AndBit()
+        public void WriterAndReaderAgree()
         {
             DateTime saturday = new DateTime(2026, 2, 28, 23, 59, 58);
             byte[] t8 = TRACK.GetTrackValue(saturday, DT.TIME8);
@@ -61,6 +61,16 @@ namespace WDAViewer.Tests
 
             Assert.Equal((byte)1, Read(DT.BIT, TRACK.GetTrackValue("1", DT.BIT)));
             Assert.Equal((byte)0, Read(DT.BIT, TRACK.GetTrackValue("0", DT.BIT)));
+
+            Assert.Equal(saturday, Read(DT.TIME6, TRACK.GetTrackValue(saturday, DT.TIME6)));
+            Assert.Equal(new byte[] { 0x7D, 0xBF, 0x5C, 0x5C }, TRACK.GetTrackValue(saturday, DT.TIME4));
+            Assert.Equal(saturday, Read(DT.TIME4, TRACK.GetTrackValue(saturday, DT.TIME4)));
+            // One byte each, read back as the reader's own Byte and UInt16.
+            Assert.Equal(new byte[] { 0x42 }, TRACK.GetTrackValue(Read(DT.BCD8, 0x42), DT.BCD8));
+            Assert.Equal(new byte[] { 0x34, 0x12 }, TRACK.GetTrackValue(Read(DT.BCD16, 0x34, 0x12), DT.BCD16));
+            // A CHAR in the last byte of a record; a STRING as its text.
+            Assert.Equal('A', Read(DT.CHAR, TRACK.GetTrackValue("A", DT.CHAR)));
+            Assert.Equal("AB", new TRACK { dtype = (int)DT.STRING, nByte = 2 }.GetTrackValue(TRACK.GetTrackValue("AB", DT.STRING), 0));
         }
 
         [Theory]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace WDAViewer.Tests
@@ -9,7 +10,8 @@ namespace WDAViewer.Tests
     /// Writes small recordings in the layout WDAFile.LoadFileInfo reads: header, track types,
     /// record information, records (a TIME8 or TIME4 stamp, two bit tracks Pump and Valve, a FLOAT
     /// Temp, a USHORT Press and, when LevelType is set, a Level of that type), record count and the
-    /// 0xAA 0x55 tail.
+    /// 0xAA 0x55 tail. TimeAfterBits moves the stamp behind the bit tracks; ArrayAfterPump puts a
+    /// hidden ARRAY track of that many bytes between Pump and Valve.
     /// </summary>
     class WdaBuilder
     {
@@ -24,6 +26,8 @@ namespace WDAViewer.Tests
         public byte TempDecp = 1;       // decimal places stored for Temp
         public bool Time4;              // packed 4-byte stamps instead of TIME8
         public byte LevelType;          // data type of a last track Level (INT8 3 or LONG 7); 0: none
+        public bool TimeAfterBits;
+        public int ArrayAfterPump;
 
         public static double Temp(int i) { return 20 + (i % 10) * 1.5; }
         public static int Press(int i) { return 100 + i; }
@@ -33,13 +37,16 @@ namespace WDAViewer.Tests
 
         public byte[] Build()
         {
-            byte[] bits = { 0, 0 };
+            byte[] time = { (byte)(Time4 ? 12 : 14) };
+            byte[] array = ArrayAfterPump == 0 ? new byte[0] : new byte[] { (byte)(64 + ArrayAfterPump) };
+            byte[] bits = Concat(new byte[] { 0 }, array, new byte[] { 0 }, TimeAfterBits ? time : new byte[0]);
             byte[] anas = { 8, 4 };
             byte[] level = LevelType == 0 ? new byte[0] : new byte[] { LevelType };
-            byte[] types = Concat(new byte[] { (byte)(Time4 ? 12 : 14) }, BitsLast ? anas : bits, BitsLast ? bits : anas, level);
-            byte[] bitInfo = Concat(Digital("Pump", "ON", "OFF"), Digital("Valve", "OPEN", "SHUT"));
+            byte[] types = Concat(TimeAfterBits ? new byte[0] : time, BitsLast ? anas : bits, BitsLast ? bits : anas, level);
+            // The array's entry is 0 and the time track's 4, one byte each.
+            byte[] bitInfo = Concat(Digital("Pump", "ON", "OFF"), new byte[array.Length], Digital("Valve", "OPEN", "SHUT"), TimeAfterBits ? new byte[] { 4 } : new byte[0]);
             byte[] anaInfo = Concat(Analog("Temp", "C", TempDecp), Analog("Press", "kPa", 0));
-            byte[] info = NoRecordInfo ? new byte[0] : Concat(Text(Device, 20), new byte[6], new byte[] { 4 },
+            byte[] info = NoRecordInfo ? new byte[0] : Concat(Text(Device, 20), new byte[6], TimeAfterBits ? new byte[0] : new byte[] { 4 },
                 BitsLast ? anaInfo : bitInfo, BitsLast ? bitInfo : anaInfo, LevelType == 0 ? new byte[0] : Analog("Level", "m", 0));
 
             List<byte> f = new List<byte>();
@@ -55,14 +62,13 @@ namespace WDAViewer.Tests
             for (int i = 0; i < Records; i++)
             {
                 DateTime t = Start.AddSeconds(Interval * i);
-                if (Time4)
-                    f.AddRange(BitConverter.GetBytes(t.Second / 2 | t.Minute << 5 | t.Hour << 11 | t.Day << 16 | t.Month << 21 | (t.Year - 1980) << 25));
-                else
-                {
-                    f.AddRange(new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.DayOfWeek, (byte)t.Day, (byte)t.Month });
-                    f.AddRange(BitConverter.GetBytes((ushort)t.Year));
-                }
-                byte[] bitByte = { (byte)(Pump(i) | (Valve(i) << 1)) };
+                byte[] stamp = Time4 ? BitConverter.GetBytes(t.Second / 2 | t.Minute << 5 | t.Hour << 11 | t.Day << 16 | t.Month << 21 | (t.Year - 1980) << 25)
+                    : Concat(new byte[] { (byte)t.Second, (byte)t.Minute, (byte)t.Hour, (byte)t.DayOfWeek, (byte)t.Day, (byte)t.Month }, BitConverter.GetBytes((ushort)t.Year));
+                if (!TimeAfterBits) f.AddRange(stamp);
+                // The bit byte, or Pump's byte, an array of 0xFF and Valve's byte; then the stamp when it stands behind the bits.
+                byte[] bitByte = Concat(ArrayAfterPump == 0 ? new byte[] { (byte)(Pump(i) | (Valve(i) << 1)) }
+                    : Concat(new byte[] { (byte)Pump(i) }, Enumerable.Repeat((byte)0xFF, ArrayAfterPump).ToArray(), new byte[] { (byte)Valve(i) }),
+                    TimeAfterBits ? stamp : new byte[0]);
                 byte[] ana = Concat(BitConverter.GetBytes((float)Temp(i)), BitConverter.GetBytes((ushort)Press(i)));
                 f.AddRange(BitsLast ? ana : bitByte);
                 f.AddRange(BitsLast ? bitByte : ana);
