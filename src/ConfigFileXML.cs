@@ -21,9 +21,10 @@ namespace WDAViewer
 		/// </summary>
 		public string OpenConfigFileXML(string fname)
 		{
+			StreamReader	file = null;
 			try {
 				XmlSerializer	objSer = new XmlSerializer(typeof(CFG));
-				StreamReader	file = new StreamReader(fname);
+				file = new StreamReader(fname);
 
 				// CFGファイルからオブジェクト生成
 				Setting = (CFG)objSer.Deserialize(file);
@@ -31,6 +32,7 @@ namespace WDAViewer
 				return "OK";
 			}
 			catch(System.SystemException sysex) {
+				if(file != null) file.Close();
 				return sysex.Message;
 			}
 		}

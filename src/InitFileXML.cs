@@ -18,14 +18,14 @@ namespace WDAViewer
 		}
 
 		/// <summary>
-		/// If deserialization fails, Setting keeps its previous value. On an exception the reader
-		/// is not closed here.
+		/// If deserialization fails, Setting keeps its previous value and the reader is closed.
 		/// </summary>
 		public string OpenConfigFileXML(string fname)
 		{
+			StreamReader	file = null;
 			try {
 				XmlSerializer	objSer = new XmlSerializer(typeof(AppSetting));
-				StreamReader	file = new StreamReader(fname);
+				file = new StreamReader(fname);
 
 				// CFGファイルからオブジェクト生成
 				Setting = (AppSetting)objSer.Deserialize(file);
@@ -33,6 +33,7 @@ namespace WDAViewer
 				return "OK";
 			}
 			catch(System.SystemException sysex) {
+				if(file != null) file.Close();
 				return sysex.Message;
 			}
 		}

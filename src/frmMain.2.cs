@@ -36,8 +36,8 @@ namespace WDAViewer
         /// <param name="e"></param>
         private void dtgvTag_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // If it's the Gcolor Column
-            if (e.ColumnIndex == 7)
+            // If it's the Gcolor Column, below its header
+            if (e.ColumnIndex == 7 && e.RowIndex >= 0)
             {
                 DataGridViewRow r = dtgvTag.Rows[e.RowIndex];
                 colorDialog1.Color = r.Cells[6].Style.BackColor;
@@ -55,7 +55,7 @@ namespace WDAViewer
         private void dtgvTag_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // if the error is null string,
-            if (e.Exception.GetHashCode() == -2147024809)
+            if (e.Exception != null && System.Runtime.InteropServices.Marshal.GetHRForException(e.Exception) == -2147024809)
             {
                 dtgvTag.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = null;
             }
@@ -967,7 +967,7 @@ namespace WDAViewer
                 foreach (DataGridViewRow r in dtgvXAna.Rows)
                 {
                     DataGridViewCheckBoxCell cb = (DataGridViewCheckBoxCell)r.Cells[0];
-                    if (cb.Value == cb.TrueValue)
+                    if (Equals(cb.Value, cb.TrueValue))
                     {
                         foreach (TRACK t in tracks)
                         {
@@ -978,8 +978,8 @@ namespace WDAViewer
                                 try
                                 {
                                     // The index of the chosen axis string is the zero-based axis
-                                    // id. A failure here defaults to the first axis.
-                                    t.yxID = int.Parse(((DataGridViewComboBoxCell)r.Cells[7]).Items.IndexOf(r.Cells[7].Value).ToString());
+                                    // id. An empty cell or a failure here defaults to the first axis.
+                                    t.yxID = Math.Max(0, ((DataGridViewComboBoxCell)r.Cells[7]).Items.IndexOf(r.Cells[7].Value));
                                 }
                                 catch
                                 {
@@ -996,7 +996,7 @@ namespace WDAViewer
                 foreach (DataGridViewRow r in dtgvXDig.Rows)
                 {
                     DataGridViewCheckBoxCell cb = (DataGridViewCheckBoxCell)r.Cells[0];
-                    if (cb.Value == cb.TrueValue)
+                    if (Equals(cb.Value, cb.TrueValue))
                     {
                         foreach (TRACK t in tracks)
                         {
@@ -1026,7 +1026,10 @@ namespace WDAViewer
                     tsslSts.Text = "Please select at least one tag.";
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                tsslSts.Text = ex.Message;
+            }
         }
         /// <summary>
         /// Select hilite tags in dtgvXA table
@@ -1115,13 +1118,13 @@ namespace WDAViewer
             if (dtgvYAxis.Rows.Count > 1)
             {
                 DataGridViewComboBoxColumn refy_nm = (DataGridViewComboBoxColumn)dtgvXAna.Columns[7];
-                // Remove Y axis row
-                foreach (DataGridViewRow r in dtgvYAxis.Rows)
+                // Remove Y axis row, from the last so that no row is skipped; the last axis left stays.
+                for (int k = dtgvYAxis.Rows.Count - 1; k >= 0; k--)
                 {
                     // A row counts as selected only when its id cell is selected.
-                    if (r.Cells[0].Selected)
+                    if (dtgvYAxis.Rows[k].Cells[0].Selected && dtgvYAxis.Rows.Count > 1)
                     {
-                        dtgvYAxis.Rows.Remove(r);
+                        dtgvYAxis.Rows.RemoveAt(k);
                     }
                 }
                 // Update Y axis name to dtgvXAna table

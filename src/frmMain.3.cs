@@ -29,7 +29,7 @@ namespace WDAViewer
                     DataGridViewCheckBoxCell cCell = (DataGridViewCheckBoxCell)dtgvXAna.Rows[e.RowIndex].Cells[0];
                     // The new state is the opposite of the clicked cell's current value. Every
                     // selected row gets that state, so mixed rows become uniform.
-                    if (cCell.Value == cCell.FalseValue)
+                    if (Equals(cCell.Value, cCell.FalseValue))
                     {
                         selAll = true;
                     }
@@ -68,7 +68,7 @@ namespace WDAViewer
                     DataGridViewCheckBoxCell cCell = (DataGridViewCheckBoxCell)dtgvXAna.Rows[e.RowIndex].Cells[0];
                     // An unset (null) cell counts as unchecked, so the first click on a fresh row
                     // checks it.
-                    if (cCell.Value == cCell.FalseValue || null == cCell.Value)
+                    if (Equals(cCell.Value, cCell.FalseValue) || null == cCell.Value)
                     {
                         cCell.Value = cCell.TrueValue;
                     }
@@ -170,7 +170,7 @@ namespace WDAViewer
                     bool doNoChng = false;
                     bool selAll = false;
                     DataGridViewCheckBoxCell cCell = (DataGridViewCheckBoxCell)dtgvXDig.Rows[e.RowIndex].Cells[0];
-                    if (cCell.Value == cCell.FalseValue)
+                    if (Equals(cCell.Value, cCell.FalseValue))
                     {
                         selAll = true;
                     }
@@ -205,7 +205,7 @@ namespace WDAViewer
                 else
                 {
                     DataGridViewCheckBoxCell cCell = (DataGridViewCheckBoxCell)dtgvXDig.Rows[e.RowIndex].Cells[0];
-                    if (cCell.Value == cCell.FalseValue || null == cCell.Value)
+                    if (Equals(cCell.Value, cCell.FalseValue) || null == cCell.Value)
                     {
                         cCell.Value = cCell.TrueValue;
                     }

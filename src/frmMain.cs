@@ -18,8 +18,9 @@ namespace WDAViewer {
         /// </summary>
         CONVRESP SaveRecordToCSV(WDAFile wda, string csvName, DataTable rec, int prgFactor = 1) {
             CONVRESP resp = CONVRESP.failed;
+            StreamWriter sw = null;
             try {
-                StreamWriter sw = File.CreateText(csvName);
+                sw = File.CreateText(csvName);
                 bgwkSaveToCSV.ReportProgress(0);
 
                 // save header
@@ -161,6 +162,9 @@ namespace WDAViewer {
                 sw.Flush();
                 sw.Dispose();
             } catch (Exception e) {
+                // A file that could not be written whole is a failure, and its writer is let go.
+                resp = CONVRESP.failed;
+                if (sw != null) sw.Dispose();
                 MessageBox.Show(e.Message);
             }
             return (resp);
@@ -520,6 +524,7 @@ namespace WDAViewer {
             if (saveWDA.submit) {
                 initFile.Setting.wdaSavePath = saveWDA.svPath;
                 initFile.Setting.wdaSaveName = saveWDA.svName;
+                saveWDA.Dispose();
                 return (saveWDA.svPath + "\\" + saveWDA.svName);
             }
             saveWDA.Dispose();
@@ -554,6 +559,12 @@ namespace WDAViewer {
                     return (false);
                 }
             }
+            // Rows arrive grouped by file. Sorting on DateTime puts them in time order, and
+            // ToTable replaces records with the sorted copy, whose first and last rows give the
+            // merged range.
+            DataView dv = records.DefaultView;
+            dv.Sort = "DateTime ASC";
+            records = dv.ToTable();
             curWdaFl = new WDAFile();
             curWdaFl.devName = nameMerge;
             curWdaFl.tracks = tracks;
@@ -561,11 +572,6 @@ namespace WDAViewer {
             curWdaFl.LastRec = (DateTime)records.Rows[records.Rows.Count-1][0];
             curWdaFl.Nr = records.Rows.Count;
             curWdaFl.nTk = tracks.Count;
-            // Rows arrive grouped by file. Sorting on DateTime puts them in time order, and
-            // ToTable replaces records with the sorted copy.
-            DataView dv = records.DefaultView;
-            dv.Sort = "DateTime ASC";
-            records = dv.ToTable();
             return(true);
         }
         private void chkShowMerge_CheckedChanged(object sender, EventArgs e) {
@@ -626,9 +632,7 @@ namespace WDAViewer {
                                             } else {
                                                 // found
                                                 lstChItem.SubItems[4].Text = _no.ToString();    // amount
-                                                // Without mergeSameDevice, is_same stays false, so
-                                                // after counting here a new tag row is still added
-                                                // below.
+                                                is_same = true;
                                                 break;
                                             }
                                         }

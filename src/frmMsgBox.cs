@@ -103,7 +103,11 @@ namespace WDAViewer
 				int		maxWidth = 0;
 				int		height;
 
-				// Only the list is cleared; labels from an earlier call stay in Controls.
+				// Labels from an earlier call are taken off the form first.
+				foreach(Label old in lblLst) {
+					Controls.Remove(old);
+					old.Dispose();
+				}
 				lblLst.Clear();
 				foreach(string str in msg) {
 					Label lbl = new Label();

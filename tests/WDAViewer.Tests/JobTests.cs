@@ -143,7 +143,12 @@ namespace WDAViewer.Tests
                 Ui.Run(() =>
                 {
                     Select("site_b.WDA");
-                    Ui.WhenShown<frmMsgBox>(b => new[] { "button1", "button2" }.Select(n => Ui.Get<Button>(b, n)).First(x => x.Text == answer).PerformClick());
+                    Ui.WhenShown<frmMsgBox>(b =>
+                    {
+                        // One file: the box's text is replaced, not laid over the other.
+                        Assert.Equal(new[] { "Do you want to delete the selected file ?" }, b.Controls.OfType<Label>().Select(l => l.Text));
+                        new[] { "button1", "button2" }.Select(n => Ui.Get<Button>(b, n)).First(x => x.Text == answer).PerformClick();
+                    });
                     Ui.Click(main, "btnFileDelete");
                 });
                 Assert.Equal(answer == "No", File.Exists(Path.Combine(dir, "site_b.WDA")));
@@ -235,6 +240,13 @@ namespace WDAViewer.Tests
                 Ui.Click(main, "btnVwAdd");
                 TRACK t = Get<List<TRACK>>("tracks").First(k => k.name == "Temp");
                 Assert.Equal(new object[] { "degC", 0, Color.Black.ToArgb() }, new object[] { t.unit, t.alarmID, t.gcolor });
+
+                // A click on the colour column's header opens nothing; an alarm the list no longer holds is cleared.
+                DataGridView g = Get<DataGridView>("dtgvTag");
+                Ui.Call(main, "dtgvTag_CellClick", g, new DataGridViewCellEventArgs(7, -1));
+                temp.Cells[8].Value = "Gone";
+                Ui.Call(main, "dtgvTag_DataError", g, new DataGridViewDataErrorEventArgs(new ArgumentException("not in the list"), 8, 2, DataGridViewDataErrorContexts.Formatting));
+                Assert.Null(temp.Cells[8].Value);
             });
             CloseMain();
         }
@@ -284,6 +296,62 @@ namespace WDAViewer.Tests
                 Ui.Click(main, "btnVwApply");
                 Assert.Equal("Plant [4 tags, 2 Yaxis]", Get<ListView>("lstvVw").Items[0].Text);
                 Assert.Equal(new object[] { 2, 50.0, 1 }, new object[] { vw.YAxis.Length, vw.YAxis[1].Max, vw.Tags[1].yxID });
+
+                // Boxes as a click beside a selection leaves them (plain booleans) still toggle and count.
+                foreach (string grid in new[] { "dtgvXAna", "dtgvXDig" })
+                {
+                    DataGridView x = Get<DataGridView>(grid);
+                    string click = grid == "dtgvXAna" ? "dtgvXAxis_CellContentClick" : "dtgvXDig_CellContentClick";
+                    x.ClearSelection();
+                    x.Rows[0].Cells[0].Value = false;
+                    x.Rows[0].Cells[0].Selected = true;
+                    Ui.Call(main, grid == "dtgvXAna" ? "dtgvTagACollectSel" : "dtgvTagDCollectSel");
+                    Ui.Call(main, click, x, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal(true, x.Rows[0].Cells[0].Value);
+                    x.Rows[0].Cells[0].Value = false;
+                    x.Rows[1].Cells[0].Value = false;
+                    x.Rows[1].Cells[0].Selected = true;
+                    Ui.Call(main, grid == "dtgvXAna" ? "dtgvTagACollectSel" : "dtgvTagDCollectSel");
+                    Ui.Call(main, click, x, new DataGridViewCellEventArgs(0, 0));
+                    Assert.Equal(new object[] { true, true }, new[] { x.Rows[0].Cells[0].Value, x.Rows[1].Cells[0].Value });
+                    x.Rows[1].Cells[0].Value = true;
+                }
+                Ui.Click(main, "btnVwApply");
+                Assert.Equal(4, vw.Tags.Length);
+
+                // Temp taken out, the viewer shown again, and Temp checked with its axis cell left empty: the first axis.
+                DataGridView xa = Get<DataGridView>("dtgvXAna");
+                for (int k = 0; k < 2; k++)
+                {
+                    xa.ClearSelection();
+                    xa.Rows[0].Cells[0].Selected = true;
+                    Ui.Call(main, "dtgvTagACollectSel");
+                    Ui.Call(main, "dtgvXAxis_CellContentClick", xa, new DataGridViewCellEventArgs(0, 0));
+                    Ui.Click(main, "btnVwApply");
+                    Assert.Equal(3 + k, vw.Tags.Length);
+                    Ui.Call(main, "lstvVw_MouseUp", null, null);
+                }
+                Assert.Equal("1", xa.Rows[0].Cells[7].Value);
+                Assert.Equal(0, vw.Tags.First(t => t.name == "Temp").yxID);
+
+                // Two axes removed together, then all selected: one axis stays.
+                Ui.Click(main, "btnVwAddY");
+                Ui.Click(main, "btnVwAddY");
+                y.ClearSelection();
+                y.Rows[1].Cells[0].Selected = y.Rows[2].Cells[0].Selected = true;
+                Ui.Click(main, "btnVwRemY");
+                Assert.Equal(new object[] { "1", "2" }, y.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                y.SelectAll();
+                Ui.Click(main, "btnVwRemY");
+                Assert.Equal(1, y.Rows.Count);
+
+                // An empty axis cell is named in the status bar, and nothing is applied.
+                Get<StatusStrip>("statusStrip1").Items[0].Text = "";
+                y.Rows[0].Cells[4].Value = null;
+                Ui.Call(main, "dtgvYAxis_CellEndEdit", y, new DataGridViewCellEventArgs(4, 0));
+                Ui.Click(main, "btnVwApply");
+                Assert.NotEqual("", Get<StatusStrip>("statusStrip1").Items[0].Text);
+                Assert.Equal(2, vw.YAxis.Length);
                 Ui.Click(main, "btnVwRemove");
                 Assert.Empty(Get<List<VIEWER>>("viewers"));
             });
@@ -442,7 +510,11 @@ namespace WDAViewer.Tests
             {
                 Get<CheckBox>("chkShowMerge").Checked = true;
                 Assert.True(Get<Panel>("pnMerge").Visible);
-                Select("site_a.wda", "site_a2.wda", "site_b.WDA");
+                // The later recording first; and tags count as one by name alone.
+                Get<InitFileXML>("initFile").Setting.mergeSameDevice = false;
+                Select("site_a2.wda", "site_b.WDA");
+                Ui.Click(main, "btnAdd");
+                Select("site_a.wda");
                 Ui.Click(main, "btnAdd");
                 ListView files = Get<ListView>("lstvMergeFile");
                 foreach (ListViewItem i in files.Items) i.Selected = i.SubItems[1].Text == "site_b.WDA";
@@ -463,7 +535,9 @@ namespace WDAViewer.Tests
                 Ui.Click(main, "btnSaveFile");
             });
             Ui.WaitFor(() => Get<Button>("btnPrgClose").Text == "Close", "merged CSV");
-            Assert.Contains("Device Name :,LoggerA", File.ReadAllLines(Path.Combine(dir, "merged.csv")));
+            string[] csv = File.ReadAllLines(Path.Combine(dir, "merged.csv"));
+            Assert.Contains("Device Name :,LoggerA", csv);
+            Assert.Equal(new[] { "First Record :,02/03/2026 08:00:00", "Last Record :,02/03/2026 10:09:00" }, csv.Where(l => l.Contains(" Record :,0")));
             string answer = null;
             Ui.Run(() =>
             {
