@@ -72,13 +72,13 @@ namespace WDAViewer
             }
             else if (mode == 2)
             {
-                // In digital-only mode the legend toggle is hidden, because the legend is drawn
-                // only with the analog graph.
+                // In digital-only mode the analog and legend toggles are hidden, because there is
+                // no analog graph and the legend is drawn only with it.
                 tsbDigital.Checked = true;
                 tsbDigital.Image = Resources.ledg_on;
                 tsbDigital.Enabled = false;
 
-                tsbAnalog.Visible = true;
+                tsbAnalog.Visible = false;
                 tsbShowLabel.Visible = false;
             }
             else
@@ -211,8 +211,8 @@ namespace WDAViewer
                         left += 10;
                         // This draws a 10x10 swatch in the trace colour, offset 2 down so it sits
                         // beside the text line.
-                        g.FillRectangle(new SolidBrush(Color.FromArgb(tr.gcolor)),
-                            left, tp + 2, 10, 10);
+                        using (SolidBrush br = new SolidBrush(Color.FromArgb(tr.gcolor)))
+                            g.FillRectangle(br, left, tp + 2, 10, 10);
 
                         left += 15;
                         g.DrawString(tr.name, lfont, Brushes.Black, left, tp);
@@ -226,6 +226,7 @@ namespace WDAViewer
 
                 }
             }
+            lfont.Dispose();
 
             return labelH;
         }
@@ -253,8 +254,9 @@ namespace WDAViewer
             {
                 // This is a measuring pass with prn false, so nothing is drawn. It only returns
                 // the legend height, 20 per wrapped row, so that space can be reserved before the
-                // graphs are sized.
-                lbh_0 = printLabel(g, 0, 0, wd, false);
+                // graphs are sized. It starts where the drawing pass does, after the name.
+                using (Font lfont = new Font(this.Font, FontStyle.Bold))
+                    lbh_0 = printLabel(g, left + g.MeasureString("[ " + name + " ]", lfont).ToSize().Width, 0, wd, false);
             }
             
             ana_tp = dff_tp = mb.Top;
@@ -349,6 +351,7 @@ namespace WDAViewer
 
                 rtgDgt.OverRideImage(oldImg);
                 rtgDgt.RefreshGraph();
+                newImg.Dispose();
             }
 
             if (tsbAnalog.Checked)
@@ -365,6 +368,7 @@ namespace WDAViewer
 
                 rtgAna.OverRideImage(oldImg);
                 rtgAna.RefreshGraph();
+                newImg.Dispose();
 
 
                 if (tsbShowLabel.Checked == true)
@@ -386,6 +390,7 @@ namespace WDAViewer
                     // + the text width. A new row starts once the next entry would pass wt, and tp
                     // moves down 20 for it.
                     printLabel(g, lb_left, lbl_tp, wd, true);
+                    lfont.Dispose();
                 }
             }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Resources;
 
 namespace WDAViewer
@@ -210,7 +211,7 @@ namespace WDAViewer
         {
             DateTime dt1, dt2;
             // Check Start,End Period กับช่วงเวลา รวม ใน File 
-            if (TimeSpan.Compare(FirstRecTime.TimeOfDay, dtpStart.Value.TimeOfDay) < 1)
+            if (DateTime.Compare(FirstRecTime, dtpStart.Value) < 1)
             {
                 dt1 = dtpStart.Value;
             }
@@ -220,9 +221,9 @@ namespace WDAViewer
                 dtpStart.Value = FirstRecTime;
             }
 
-            // The same time-of-day-only check is used for the end. An end time of day at or after
-            // the last record's resets the end to LastRecTime.
-            if (TimeSpan.Compare(LastRecTime.TimeOfDay, dtpEnd.Value.TimeOfDay) > 0)
+            // The same check is used for the end. An end at or after the last record resets the
+            // end to LastRecTime.
+            if (DateTime.Compare(LastRecTime, dtpEnd.Value) > 0)
             {
                 dt2 = dtpEnd.Value;
             }
@@ -234,20 +235,23 @@ namespace WDAViewer
 
             DataView dv = new DataView(records);
 
-            // The filter builds date literals from DateTime.ToString() in the current culture.
-            // DataView then has to parse them back, so the filter only works where that round trip
-            // succeeds.
-            dv.RowFilter = "DateTime >= '" + dt1.ToString() +
-                          "' AND DateTime <= '" + dt2.ToString() + "'";
+            // Date literals between # are read in the invariant culture, so they are written in it.
+            dv.RowFilter = "DateTime >= #" + dt1.ToString(CultureInfo.InvariantCulture) +
+                          "# AND DateTime <= #" + dt2.ToString(CultureInfo.InvariantCulture) + "#";
             filterRec = dv.ToTable();
 
-            // An empty filter result has no row 0 and throws here. Rows.Find also needs a primary
-            // key on records, and the DateTime value is used as that key.
-            DateTime chkdtA = (DateTime)filterRec.Rows[0][0];
-            DataRow dr = records.Rows.Find(chkdtA);
-            recOfs = records.Rows.IndexOf(dr);
+            // An empty filter result has no row 0 and no offset. Rows.Find needs a primary key on
+            // records, and the DateTime value is used as that key.
+            if (filterRec.Rows.Count > 0)
+            {
+                DateTime chkdtA = (DateTime)filterRec.Rows[0][0];
+                DataRow dr = records.Rows.Find(chkdtA);
+                recOfs = records.Rows.IndexOf(dr);
+            }
 
             tslFilter.Text = filterRec.Rows.Count.ToString();
+            // The filtered rows are shown from their first page.
+            curPage = 1;
             calPage();
             ShowRecordTable(1);
         }
@@ -338,7 +342,8 @@ namespace WDAViewer
         {
             // Page numbers are 1-based, so page 1 starts at row 0. With 100 records per page, page
             // 3 starts at row 200. If 230 rows pass the filter, page 3 shows the last 30 rows.
-            int next = (page - 1) * recPerPage;
+            // Page 0, which calPage gives when no row passes, starts at row 0 too.
+            int next = (Math.Max(page, 1) - 1) * recPerPage;
             int cntRec;
             if ((next + recPerPage) > filterRec.Rows.Count) // เป็น ตำแหน่งแถว
                 cntRec = filterRec.Rows.Count - next;
@@ -374,6 +379,8 @@ namespace WDAViewer
                     if (tag.used == 1)
                     {
                         String ds = r[ir_offset].ToString();
+                        double dv;
+                        bool isNum = double.TryParse(ds, out dv);
                         if (tag.ttype == (int)TAG_TYPE.DIGITAL_INPUT || tag.ttype == (int)TAG_TYPE.COUNTER)
                         {
                             // Digital and counter values are shown as the tag's ON/OFF text only
@@ -388,15 +395,14 @@ namespace WDAViewer
                                 gr.Cells[i].Value = tag.unitON;
                             }
                         }
-                        else
+                        else if (isNum)
                         {
-                            // double.Parse uses the current culture and throws on an empty or
-                            // non-numeric value, which stops the whole page from filling.
-                            gr.Cells[i].Value = Math.Round(double.Parse(ds), tag.decp);
+                            // An empty or non-numeric value leaves the cell empty and uncoloured.
+                            gr.Cells[i].Value = Math.Round(dv, tag.decp);
                         }
-                        if (tag.alarmID != -1)  // no alarm
+                        if (tag.alarmID != -1 && isNum)  // no alarm
                         {
-                            int color = GetColorAlarm(tag.alarmID, double.Parse(ds));
+                            int color = GetColorAlarm(tag.alarmID, dv);
                             gr.Cells[i].Style.BackColor = Color.FromArgb(color);
                         }
                     }
@@ -414,9 +420,11 @@ namespace WDAViewer
         // Show Page 
         private void calPage()
         {
-            // The per-page combo box can be edited, so typed text that is not a number makes
-            // int.Parse throw. A value of 0 makes the division below fail.
-            recPerPage = int.Parse(tsCmbRecPerPage.Text);
+            // The per-page combo box can be edited: typed text that is not a number above 0 keeps
+            // the last page size.
+            int n;
+            if (int.TryParse(tsCmbRecPerPage.Text, out n) && n > 0)
+                recPerPage = n;
             // Ceiling division: 230 rows at 100 per page gives 2 pages plus 1 for the remainder,
             // so 3. Zero filtered rows gives 0 pages, and curPage is then clamped to 0.
             nPage = filterRec.Rows.Count / recPerPage;
@@ -463,8 +471,10 @@ namespace WDAViewer
             if (e.KeyChar == 13)
             {
                 // Enter jumps to the typed page, clamped to 1..nPage. Text that is not a number
-                // throws.
-                curPage = int.Parse(tsCmbRecPage.Text);
+                // keeps the current page.
+                int pg;
+                if (int.TryParse(tsCmbRecPage.Text, out pg))
+                    curPage = pg;
                 if (curPage < 1)
                     curPage = 1;
                 else if (curPage > nPage)

@@ -118,7 +118,9 @@ namespace WDAViewer
         {
             if (e.KeyChar == (char)0xD)
             {
-                prnPreCtrl.StartPage = int.Parse(tscmbPage.Text) - 1;
+                int pg;
+                if (int.TryParse(tscmbPage.Text, out pg))
+                    prnPreCtrl.StartPage = pg - 1;
             }
         }
 
@@ -140,7 +142,7 @@ namespace WDAViewer
                 tscmbPage.Text = "";
                 vrPrint = true;                
                 prnPreCtrl.Document = prnDoc;
-                prnPreCtrl.StartPage = 1;
+                prnPreCtrl.StartPage = 0;
                 tscmbPage.Text = "1";
             }
         }
@@ -256,12 +258,12 @@ namespace WDAViewer
                         iLeft += iCellWidth;
                     }
                 }
-                if (!vprn)
+                // The title takes its room on the first page also when that page is only laid out.
+                using (Font vFont = new Font(dtgvRecords.Font, FontStyle.Bold))
                 {
-                    Font vFont = new Font(dtgvRecords.Font, FontStyle.Bold);
                     SizeF sz = g.MeasureString(vw.Name, vFont, m.Width);
                     int ht = (int)Math.Ceiling(sz.Height);
-                    g.DrawString(vw.Name, vFont, Brushes.Black, (float)m.Left, (float)m.Top);
+                    if (!vprn) g.DrawString(vw.Name, vFont, Brushes.Black, (float)m.Left, (float)m.Top);
                     iTop = m.Top + ht + 5;
                 }
                 // Row height comes from the first grid row, so the grid needs at least one row
@@ -291,9 +293,9 @@ namespace WDAViewer
                         {
                             if (!vprn)
                             {
-                                g.FillRectangle(new SolidBrush(Color.Gray), new Rectangle(arrColumnLefts[j], iTop, arrColumnWidths[j], iHeaderHeight));
+                                g.FillRectangle(Brushes.Gray, new Rectangle(arrColumnLefts[j], iTop, arrColumnWidths[j], iHeaderHeight));
                                 g.DrawRectangle(Pens.Black, new Rectangle(arrColumnLefts[j], iTop, arrColumnWidths[j], iHeaderHeight));
-                                g.DrawString(GridCol.HeaderText, dtgvRecords.Font, new SolidBrush(Color.White), new RectangleF(arrColumnLefts[j], iTop, arrColumnWidths[j], iHeaderHeight), strFormat);
+                                g.DrawString(GridCol.HeaderText, dtgvRecords.Font, Brushes.White, new RectangleF(arrColumnLefts[j], iTop, arrColumnWidths[j], iHeaderHeight), strFormat);
                             }
                             j = j + 1;
                         }
@@ -334,7 +336,9 @@ namespace WDAViewer
                                 TRACK track = vw.Tags[j - 1];
                                 // The alarm colour comes from the raw numeric text, before any
                                 // on/off label replaces it below.
-                                int clr = GetColorAlarm(track.alarmID, double.Parse(sRow));
+                                // An empty or non-numeric field keeps a white cell.
+                                double dv;
+                                int clr = double.TryParse(sRow, out dv) ? GetColorAlarm(track.alarmID, dv) : Color.White.ToArgb();
                                 if (track.ttype == 2 || track.ttype == 6)
                                 {
                                     if (sRow == "0") sRow = track.unitOFF;
@@ -348,8 +352,9 @@ namespace WDAViewer
                         v++;
                         if (!vprn)
                         {
-                            g.FillRectangle(new SolidBrush(sBkgrCol), new Rectangle(cl, iTop, cw, iCellHeight));
-                            g.DrawString(sRow, dtgvRecords.Font, new SolidBrush(Color.Black), new RectangleF(cl, iTop, cw, iCellHeight), strFormat);
+                            using (SolidBrush br = new SolidBrush(sBkgrCol))
+                                g.FillRectangle(br, new Rectangle(cl, iTop, cw, iCellHeight));
+                            g.DrawString(sRow, dtgvRecords.Font, Brushes.Black, new RectangleF(cl, iTop, cw, iCellHeight), strFormat);
                             g.DrawRectangle(Pens.Black, new Rectangle(cl, iTop, cw, iCellHeight));
                         }
                     }
@@ -482,8 +487,10 @@ namespace WDAViewer
                 sVal = tscmbZoom.Text.TrimEnd(new char[] { '%' });
             else sVal = tscmbZoom.Text;
             // Accepts text with or without a trailing %, clamps it to 10..500 and turns it into a
-            // fraction. For example, "75%" gives 0.75.
-            float fZoomVal = (float)int.Parse(sVal);
+            // fraction. For example, "75%" gives 0.75. Text that is not a number leaves the zoom.
+            int zm;
+            if (!int.TryParse(sVal, out zm)) return;
+            float fZoomVal = (float)zm;
             if (fZoomVal > 500) fZoomVal = 500;
             else if (fZoomVal < 10) fZoomVal = 10;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -373,14 +374,33 @@ namespace WDAViewer.Tests
                 Rectangle apply = Ui.Get<ToolStripButton>(tb, "tsbApply").Bounds;
                 apply.Offset(Ui.Get<ToolStrip>(tb, "toolStrip2").Location);
                 Assert.False(Ui.Get<DateTimePicker>(tb, "dtpEnd").Bounds.IntersectsWith(apply));
+                DateTimePicker start = Ui.Get<DateTimePicker>(tb, "dtpStart"), end = Ui.Get<DateTimePicker>(tb, "dtpEnd");
+                // A range that holds no record shows none.
+                start.Value = new DateTime(2026, 3, 2, 9, 30, 0);
+                end.Value = new DateTime(2026, 3, 2, 9, 0, 0);
+                Ui.Call(tb, "tsbApply_Click", null, EventArgs.Empty);
+                Assert.Equal(0, g.Rows.Count);
+                Ui.Call(tb, "cmbRecPerPage_KeyPress", null, new KeyPressEventArgs('\r'));
+                Assert.Equal(0, g.Rows.Count);
+                // A start a day early and an end a day late, though their times of day fall inside, go back to the recording's bounds.
+                start.Value = new DateTime(2026, 3, 1, 9, 0, 0);
+                end.Value = new DateTime(2026, 3, 3, 9, 0, 0);
+                Ui.Call(tb, "tsbApply_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 9, 59, 0) }, new[] { start.Value, end.Value });
+                Assert.Equal(100, g.Rows.Count);
+
                 Ui.Call(tb, "btnRecNext_Click", null, EventArgs.Empty);
                 Assert.Equal(20, g.Rows.Count);
                 Assert.Equal(new object[] { 101, 20.0, 200.0, "OFF", "OPEN" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex != 1).Select(c => c.Value));
 
-                Ui.Get<DateTimePicker>(tb, "dtpStart").Value = new DateTime(2026, 3, 2, 9, 0, 0);
+                // Filtered on page 2: the filter's first page, and the page box says so.
+                start.Value = new DateTime(2026, 3, 2, 8, 10, 0);
                 Ui.Call(tb, "tsbApply_Click", null, EventArgs.Empty);
-                Assert.Equal(60, g.Rows.Count);
-                Assert.Equal(61, g.Rows[0].Cells[0].Value);
+                Assert.Equal(100, g.Rows.Count);
+                Assert.Equal(11, g.Rows[0].Cells[0].Value);
+                Assert.Equal("1", Ui.Get<ToolStripComboBox>(tb, "tsCmbRecPage").Text);
+                Ui.Call(tb, "btnRecNext_Click", null, EventArgs.Empty);
+                Assert.Equal(10, g.Rows.Count);
 
                 Ui.WhenShown<frmTableSetting>(s => { Ui.Get<CheckedListBox>(s, "clbTags").SetItemChecked(0, false); Ui.Click(s, "btnOK"); });
                 Ui.Call(tb, "tsbSetting_Click", null, EventArgs.Empty);
@@ -398,13 +418,30 @@ namespace WDAViewer.Tests
         {
             Start();
             OpenSiteA();
-            AddViewer();
+            // A name long enough to take several lines as the first page's title.
+            AddViewer().Name = string.Concat(Enumerable.Repeat("Plant hall ", 80));
             Ui.Run(() =>
             {
                 Ui.Click(main, "btnVwShowTable");
                 frmTable tb = Ui.Open<frmTable>();
                 Ui.WhenShown<frmTablePreview>(p =>
                 {
+                    // Text in the zoom and page boxes that is no number is passed over.
+                    Ui.Get<ToolStripComboBox>(p, "tscmbZoom").Text = "";
+                    Ui.Get<ToolStripComboBox>(p, "tscmbPage").Text = "x";
+                    Ui.Call(p, "tscmbPage_KeyPress", null, new KeyPressEventArgs('\r'));
+
+                    // Printing from page 2 prints the rows the preview shows on its page 2.
+                    PrintDocument doc = Ui.Get<PrintDocument>(p, "prnDoc");
+                    Ui.Set(p, "vrPrint", false);
+                    doc.PrinterSettings.PrintRange = PrintRange.AllPages;
+                    byte[] previewed = PagePng(doc, 1);
+                    doc.PrinterSettings.PrintRange = PrintRange.SomePages;
+                    doc.PrinterSettings.FromPage = doc.PrinterSettings.ToPage = 2;
+                    Assert.Equal(previewed, PagePng(doc, 0));
+                    doc.PrinterSettings.PrintRange = PrintRange.AllPages;
+                    Ui.Set(p, "vrPrint", true);
+
                     Ui.WhenShown(f => f.Text == "Page Setup", d => { Ui.Find<RadioButton>(d, "Landscape").Checked = true; Ui.Press(d, "OK"); });
                     Ui.Get<ToolStripButton>(p, "tsbPageSetup").PerformClick();
                     p.Close();
@@ -460,7 +497,35 @@ namespace WDAViewer.Tests
             string pdf = Printed(() => Ui.Call(gr, "tsbPrint_Click", null, EventArgs.Empty));
             Assert.True(new FileInfo(pdf).Length > 1000);
             Ui.Run(() => gr.Close());
+
+            // A viewer of digital tags alone: its preview offers no analog graph to switch on.
+            vw.Tags = vw.Tags.Where(t => t.ttype == 2).ToArray();
+            Ui.Run(() =>
+            {
+                Ui.Click(main, "btnVwShowGraph");
+                frmGraph dg = Ui.Open<frmGraph>();
+                Ui.WhenShown<frmGraphPreview>(p =>
+                {
+                    Assert.False(Ui.Get<ToolStripButton>(p, "tsbAnalog").Available);
+                    p.Close();
+                });
+                Ui.Call(dg, "tsbPrint_Click", null, EventArgs.Empty);
+                dg.Close();
+            });
             CloseMain();
+        }
+
+        // Lays the document out as the preview does and returns page i as PNG bytes.
+        static byte[] PagePng(PrintDocument doc, int i)
+        {
+            PreviewPrintController pc = new PreviewPrintController();
+            doc.PrintController = pc;
+            doc.Print();
+            using (MemoryStream ms = new MemoryStream())
+            {
+                pc.GetPreviewPageInfo()[i].Image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                return ms.ToArray();
+            }
         }
 
         static HashSet<int> Colours(Bitmap b)
