@@ -303,16 +303,17 @@ namespace WDAViewer.Tests
                 {
                     DataGridView x = Get<DataGridView>(grid);
                     string click = grid == "dtgvXAna" ? "dtgvXAxis_CellContentClick" : "dtgvXDig_CellContentClick";
+                    string collect = grid == "dtgvXAna" ? "dtgvTagACollectSel" : "dtgvTagDCollectSel";
                     x.ClearSelection();
                     x.Rows[0].Cells[0].Value = false;
                     x.Rows[0].Cells[0].Selected = true;
-                    Ui.Call(main, grid == "dtgvXAna" ? "dtgvTagACollectSel" : "dtgvTagDCollectSel");
+                    Ui.Call(main, collect);
                     Ui.Call(main, click, x, new DataGridViewCellEventArgs(0, 0));
                     Assert.Equal(true, x.Rows[0].Cells[0].Value);
                     x.Rows[0].Cells[0].Value = false;
                     x.Rows[1].Cells[0].Value = false;
                     x.Rows[1].Cells[0].Selected = true;
-                    Ui.Call(main, grid == "dtgvXAna" ? "dtgvTagACollectSel" : "dtgvTagDCollectSel");
+                    Ui.Call(main, collect);
                     Ui.Call(main, click, x, new DataGridViewCellEventArgs(0, 0));
                     Assert.Equal(new object[] { true, true }, new[] { x.Rows[0].Cells[0].Value, x.Rows[1].Cells[0].Value });
                     x.Rows[1].Cells[0].Value = true;
