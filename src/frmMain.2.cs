@@ -374,8 +374,8 @@ namespace WDAViewer
         /// <param name="e"></param>
         private void dtgvAlarm_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // If it's the gcolor column.
-            if (e.ColumnIndex == 5 || e.ColumnIndex == 9 || e.ColumnIndex == 13 || e.ColumnIndex == 17)
+            // If it's a gcolor column, below its header.
+            if ((e.ColumnIndex == 5 || e.ColumnIndex == 9 || e.ColumnIndex == 13 || e.ColumnIndex == 17) && e.RowIndex >= 0)
             {
                 // The clicked column sits directly right of the swatch whose back colour it edits:
                 // 5 to 4, 9 to 8, 13 to 12, 17 to 16.

@@ -721,10 +721,12 @@ namespace WDAViewer {
             MergeSuccess = MergeFile((List<WDAFile>)e.Argument);
         }
         private void bgwkMerge_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            if (MergeSuccess) {
+            // A merge that threw leaves MergeSuccess from the run before, so the error decides first.
+            if (e.Error == null && MergeSuccess) {
                 SetPNMerge(true, false);
             } else {
                 SetPNMerge(false, false);
+                if (e.Error != null) tsslSts.Text = e.Error.Message;
                 MessageBox.Show("Merging file Failed.");
             }
         }

@@ -267,6 +267,7 @@ namespace WDAViewer.Tests
                 Ui.Click(main, "btnAlmRemove");
                 g.Rows[0].Cells[1].Value = "High";
                 Ui.Call(main, "dtgvAlarm_CellEndEdit", g, new DataGridViewCellEventArgs(1, 0));
+                Ui.Call(main, "dtgvAlarm_CellClick", g, new DataGridViewCellEventArgs(5, -1));
                 Assert.Equal(new object[] { "None", "High" }, ((DataGridViewComboBoxColumn)Get<DataGridView>("dtgvTag").Columns[8]).Items.Cast<object>());
                 Assert.Equal(1, g.Rows[0].Cells[0].Value);
 
@@ -617,6 +618,18 @@ namespace WDAViewer.Tests
             WDAFile w = new WDAFile();
             Assert.True(w.OpenFile(Path.Combine(dir, "merged.wda")), w.fileErr.ToString());
             Assert.Equal(new object[] { 130, new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 10, 9, 0) }, new object[] { w.Nr, w.FirstRec, w.LastRec });
+
+            // A listed recording gone since: the merge fails, says why, and open and save stay off.
+            File.Delete(Path.Combine(dir, "site_a2.wda"));
+            answer = null;
+            Ui.Run(() =>
+            {
+                Ui.WhenShown(f => f.Modal, f => { answer = Get<StatusStrip>("statusStrip1").Items[0].Text; f.Close(); });
+                Ui.Click(main, "btnMergeTest");
+            });
+            Ui.WaitFor(() => answer != null, "failed merge");
+            Assert.Contains("site_a2.wda", answer);
+            Assert.False(Ui.Run(() => Get<Panel>("pnMergeOpenSave").Enabled));
             CloseMain();
         }
 
