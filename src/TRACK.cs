@@ -249,14 +249,14 @@ namespace WDAViewer
 					vvv_hour = rawDat[ofs + 2];
 					vvv_day = rawDat[ofs + 4];
 					vvv_mon = rawDat[ofs + 5];
-					return new DateTime((Int32)BitConverter.ToUInt16(rawDat, ofs + 6), vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
+					return new DateTime(BitConverter.ToUInt16(rawDat, ofs + 6), vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
 
 				case (int)DTYPE.BCD8:	//8bit BCD
 					// The second argument is the digit count: two digits per byte.
-					return BCDtoUint((uint)rawDat[ofs], 2);
+					return BCDtoUint(rawDat[ofs], 2);
 
 				case (int)DTYPE.BCD16:	//16bit BCD
-					return BCDtoUint((uint)BitConverter.ToUInt16(rawDat, ofs), 4);
+					return BCDtoUint(BitConverter.ToUInt16(rawDat, ofs), 4);
 
 				case (int)DTYPE.BCD32:	//32bit BCD
 					return BCDtoUint(BitConverter.ToUInt32(rawDat, ofs), 8);
@@ -486,7 +486,7 @@ namespace WDAViewer
 					dat[0] = (byte)((DateTime)val).Second;
 					dat[1] = (byte)((DateTime)val).Minute;
 					dat[2] = (byte)((DateTime)val).Hour;
-					dat[3] = (byte)((int)((DateTime)val).DayOfWeek);
+					dat[3] = (byte)((DateTime)val).DayOfWeek;
 					dat[4] = (byte)((DateTime)val).Day;
 					dat[5] = (byte)((DateTime)val).Month;
 					// The year is stored little-endian in bytes 6-7, matching the reader.

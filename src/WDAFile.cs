@@ -450,7 +450,7 @@ namespace WDAViewer
             if (idxTimeTrack == -1)
             {
                 int n = idxRec * itv;
-                dt = create.AddSeconds((double)n);
+                dt = create.AddSeconds(n);
             }
             else
             {
@@ -628,7 +628,7 @@ namespace WDAViewer
                                 curOfs++;
                                 isBit = false;
                             }
-                            DR["DateTime"] = t.GetTrackValue((byte[])recBuf, curOfs);
+                            DR["DateTime"] = t.GetTrackValue(recBuf, curOfs);
                             curOfs += t.GetTrackNBytes();
                         }
                         else if (t.en == 1)
@@ -672,7 +672,7 @@ namespace WDAViewer
                                     curOfs++;
                                     isBit = false;
                                 }
-                                val = Convert.ToDouble(t.GetTrackValue((byte[])recBuf, curOfs));
+                                val = Convert.ToDouble(t.GetTrackValue(recBuf, curOfs));
                                 val = Math.Round(val, t.decp);
                                 curOfs += t.GetTrackNBytes();
                                 BitMask = 1;
@@ -827,8 +827,8 @@ namespace WDAViewer
                 itv = BitConverter.ToUInt16(wdaBuf, 29);
                 // Creation time is stored as second, minute, hour, day, month, year-2000 at bytes
                 // 31 to 36; bytes 34 to 36 = 15, 6, 24 give 2024-06-15.
-                create = new System.DateTime(wdaBuf[36] + 2000, (int)wdaBuf[35], (int)wdaBuf[34],
-                    (int)wdaBuf[33], (int)wdaBuf[32], (int)wdaBuf[31]);
+                create = new System.DateTime(wdaBuf[36] + 2000, wdaBuf[35], wdaBuf[34],
+                    wdaBuf[33], wdaBuf[32], wdaBuf[31]);
 
                 Nt = BitConverter.ToInt16(wdaBuf, 37);
                 // ofsX points just past the Nt data-type bytes; the 2-byte Ne length follows
@@ -842,7 +842,7 @@ namespace WDAViewer
                 nTk = 0;
                 for (int i = 0; i < Nt; i++)
                 {
-                    TRACK t = new TRACK(rec_type_ver, nTk, (int)wdaBuf[i]);
+                    TRACK t = new TRACK(rec_type_ver, nTk, wdaBuf[i]);
                     // Each byte in the track table is a data type. A time type marks the record
                     // timestamp track and is hidden from display, so it takes no display number.
                     if (wdaBuf[i] >= (int)TRACK.DTYPE.TIME4 && wdaBuf[i] <= (int)TRACK.DTYPE.TIME8)
@@ -881,7 +881,7 @@ namespace WDAViewer
                 wdaBuf = new byte[4];
                 fStm.Seek(ofsR, SeekOrigin.Begin);
                 fStm.Read(wdaBuf, 0, 4);
-                int nrc = (int)BitConverter.ToInt32(wdaBuf, 0);
+                int nrc = BitConverter.ToInt32(wdaBuf, 0);
                 // The count after the records must equal the count in the tail; a mismatch means
                 // Nd or Nr does not match this file.
                 if (Nr != nrc)

@@ -122,16 +122,16 @@ namespace WDAViewer
                     r.Cells[1].Value = al.Name;
                     r.Cells[2].Value = ((DataGridViewComboBoxColumn)dtgvAlarm.Columns[2]).Items[condition1].ToString();
                     r.Cells[3].Value = al.point1.value;
-                    ((DataGridViewTextBoxCell)r.Cells[4]).Style.BackColor = Color.FromArgb(al.point1.gColor);
+                    r.Cells[4].Style.BackColor = Color.FromArgb(al.point1.gColor);
                     r.Cells[6].Value = ((DataGridViewComboBoxColumn)dtgvAlarm.Columns[6]).Items[condition2].ToString();
                     r.Cells[7].Value = al.point2.value;
-                    ((DataGridViewTextBoxCell)r.Cells[8]).Style.BackColor = Color.FromArgb(al.point2.gColor);
+                    r.Cells[8].Style.BackColor = Color.FromArgb(al.point2.gColor);
                     r.Cells[10].Value = ((DataGridViewComboBoxColumn)dtgvAlarm.Columns[10]).Items[condition3].ToString();
                     r.Cells[11].Value = al.point3.value;
-                    ((DataGridViewTextBoxCell)r.Cells[12]).Style.BackColor = Color.FromArgb(al.point3.gColor);
+                    r.Cells[12].Style.BackColor = Color.FromArgb(al.point3.gColor);
                     r.Cells[14].Value = ((DataGridViewComboBoxColumn)dtgvAlarm.Columns[14]).Items[condition4].ToString();
                     r.Cells[15].Value = al.point4.value;
-                    ((DataGridViewTextBoxCell)r.Cells[16]).Style.BackColor = Color.FromArgb(al.point4.gColor);
+                    r.Cells[16].Style.BackColor = Color.FromArgb(al.point4.gColor);
                 }
             }
             catch (Exception ex)
@@ -248,10 +248,10 @@ namespace WDAViewer
                     }
 
                     // Set Color
-                    a.point1.gColor = ((DataGridViewTextBoxCell)r.Cells[4]).Style.BackColor.ToArgb();
-                    a.point2.gColor = ((DataGridViewTextBoxCell)r.Cells[8]).Style.BackColor.ToArgb();
-                    a.point3.gColor = ((DataGridViewTextBoxCell)r.Cells[12]).Style.BackColor.ToArgb();
-                    a.point4.gColor = ((DataGridViewTextBoxCell)r.Cells[16]).Style.BackColor.ToArgb();
+                    a.point1.gColor = r.Cells[4].Style.BackColor.ToArgb();
+                    a.point2.gColor = r.Cells[8].Style.BackColor.ToArgb();
+                    a.point3.gColor = r.Cells[12].Style.BackColor.ToArgb();
+                    a.point4.gColor = r.Cells[16].Style.BackColor.ToArgb();
 
                     alm.Add(a);
                 }

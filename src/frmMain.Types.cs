@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.IO.Ports;
 
 namespace WDAViewer
 {

@@ -5,7 +5,6 @@ using System.IO;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel;
-using System.IO.Ports;
 namespace WDAViewer {
     public partial class frmMain : Form {
         /// <summary>
@@ -248,8 +247,7 @@ namespace WDAViewer {
             initFile.Setting.showUnit = saveCSV.enUnit;
             initFile.Setting.seperateDT = saveCSV.enSepDT;
 
-            string curPath = System.IO.Path.GetFullPath(saveCSV.svPath);
-            initFile.Setting.csvSavePath = curPath;
+            initFile.Setting.csvSavePath = System.IO.Path.GetFullPath(saveCSV.svPath);
             initFile.Setting.csvSaveName = saveCSV.svName;
             saveCSV.Dispose();
             return (true);
@@ -386,12 +384,11 @@ namespace WDAViewer {
                 foreach (ListViewItem item in lstvFile.SelectedItems) {
                     // This form carries no chosen name; the single-file form below passes the name
                     // from the dialog.
-                    listCSV csv = new listCSV((WDAFile)item.Tag, (string)item.SubItems[1].Text);
-                    lstFilToCSV.Add(csv);
+                    lstFilToCSV.Add(new listCSV((WDAFile)item.Tag, item.SubItems[1].Text));
                 }
             } else {
                 ListViewItem item = lstvFile.SelectedItems[0];
-                lstFilToCSV.Add(new listCSV((WDAFile)item.Tag, (string)item.SubItems[1].Text, initFile.Setting.csvSaveName));
+                lstFilToCSV.Add(new listCSV((WDAFile)item.Tag, item.SubItems[1].Text, initFile.Setting.csvSaveName));
             }
 
             ShowCSVProgress(lstFilToCSV.Count);
@@ -457,8 +454,7 @@ namespace WDAViewer {
             if (e.Item.ImageIndex < 2) e.Item.Selected = false;
         }
         private void lstvFile_MouseDoubleClick(object sender, MouseEventArgs e) {
-            var hit = lstvFile.HitTest(e.Location);
-            ListViewItem item = hit.Item;
+            ListViewItem item = lstvFile.HitTest(e.Location).Item;
             try {
                 // Folders cannot be selected, so a double-click on a folder leaves no single
                 // selection and falls through to navigation.
@@ -478,8 +474,7 @@ namespace WDAViewer {
         }
         private void lstvFile_MouseUp(object sender, MouseEventArgs e) {
             if (e.Button == MouseButtons.Right) {
-                var hit = lstvFile.HitTest(e.Location);
-                ListViewItem item = hit.Item;
+                ListViewItem item = lstvFile.HitTest(e.Location).Item;
                 if (lstvFile.SelectedItems.Count > 0) {
                     if (chkShowMerge.Checked) {
                         // The item under the cursor is kept in the menu's Tag for the menu
@@ -496,13 +491,11 @@ namespace WDAViewer {
 
         private void btnFileOpen_Click(object sender, EventArgs e) {
             if (lstvFile.SelectedItems.Count > 0) {
-                ListViewItem item = lstvFile.SelectedItems[0];
-                OpenFile(item);
+                OpenFile(lstvFile.SelectedItems[0]);
             }
         }
         private void openToolStripMenuItem_Click(object sender, EventArgs e) {
-            ListViewItem item = (ListViewItem)cMenuLstvFile.Tag;
-            OpenFile(item);
+            OpenFile((ListViewItem)cMenuLstvFile.Tag);
         }
         private void addToolStripMenuItem_Click(object sender, EventArgs e) {
             btnAdd_Click(sender, e);
@@ -653,8 +646,7 @@ namespace WDAViewer {
                                     lstvMergeTags.Items.Add(newCh);
                                     // The new name and no are set on tk before the copy, so the
                                     // copy carries them.
-                                    TRACK tc = (TRACK)tk.ShallowCopy();
-                                    vtk.Add(tc);
+                                    vtk.Add(tk.ShallowCopy());
                                 }
                             }
                         }
@@ -690,7 +682,7 @@ namespace WDAViewer {
                     // 10000. The header adds 1000, the rows add 8000 and the end adds 1000, which
                     // fills the bar exactly. Other row counts can overshoot, and the
                     // ProgressChanged handler clamps that to Maximum.
-                    float num = (float)(records.Rows.Count / 80f);
+                    float num = records.Rows.Count / 80f;
                     prgConvCSV.Maximum = ((int)num) * 100;
 
                     lstFilToCSV.Clear();

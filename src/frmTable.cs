@@ -42,7 +42,7 @@ namespace WDAViewer
                 // types to tagA.
                 t.used = 1; // ให้ trend ทั้งหมด
                 // แยก D และ A
-                if (t.ttype == (int)TAG_TYPE.DIGITAL_INPUT || t.ttype == (int)TAG_TYPE.COUNTER)
+                if (t.ttype == TAG_TYPE.DIGITAL_INPUT || t.ttype == TAG_TYPE.COUNTER)
                 {
                     tagD.Add(t);
                 }
@@ -244,8 +244,7 @@ namespace WDAViewer
             // records, and the DateTime value is used as that key.
             if (filterRec.Rows.Count > 0)
             {
-                DateTime chkdtA = (DateTime)filterRec.Rows[0][0];
-                DataRow dr = records.Rows.Find(chkdtA);
+                DataRow dr = records.Rows.Find(filterRec.Rows[0][0]);
                 recOfs = records.Rows.IndexOf(dr);
             }
 
@@ -381,7 +380,7 @@ namespace WDAViewer
                         String ds = r[ir_offset].ToString();
                         double dv;
                         bool isNum = double.TryParse(ds, out dv);
-                        if (tag.ttype == (int)TAG_TYPE.DIGITAL_INPUT || tag.ttype == (int)TAG_TYPE.COUNTER)
+                        if (tag.ttype == TAG_TYPE.DIGITAL_INPUT || tag.ttype == TAG_TYPE.COUNTER)
                         {
                             // Digital and counter values are shown as the tag's ON/OFF text only
                             // when the stored value is exactly "0" or "1". Any other value leaves

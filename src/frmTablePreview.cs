@@ -248,7 +248,7 @@ namespace WDAViewer
                         // iTotalWidth 1000, a margin width of 700 and a column width of 150, the
                         // cell is floor(150 * 0.7) = 105. Flooring can leave the row a few pixels
                         // short of the right margin.
-                        iCellWidth = (int)Math.Floor(cw * ((double)m.Width / tcw));
+                        iCellWidth = (int)Math.Floor(cw * (m.Width / tcw));
                         // This is overwritten for every visible column, so the header height
                         // follows the last visible column's text. Mono leaves the inherited font
                         // null, so the grid's font stands in.
@@ -263,7 +263,7 @@ namespace WDAViewer
                 {
                     SizeF sz = g.MeasureString(vw.Name, vFont, m.Width);
                     int ht = (int)Math.Ceiling(sz.Height);
-                    if (!vprn) g.DrawString(vw.Name, vFont, Brushes.Black, (float)m.Left, (float)m.Top);
+                    if (!vprn) g.DrawString(vw.Name, vFont, Brushes.Black, m.Left, m.Top);
                     iTop = m.Top + ht + 5;
                 }
                 // Row height comes from the first grid row, so the grid needs at least one row
@@ -490,11 +490,11 @@ namespace WDAViewer
             // fraction. For example, "75%" gives 0.75. Text that is not a number leaves the zoom.
             int zm;
             if (!int.TryParse(sVal, out zm)) return;
-            float fZoomVal = (float)zm;
+            float fZoomVal = zm;
             if (fZoomVal > 500) fZoomVal = 500;
             else if (fZoomVal < 10) fZoomVal = 10;
 
-            prnPreCtrl.Zoom = (double)(fZoomVal / 100);
+            prnPreCtrl.Zoom = fZoomVal / 100;
         }
    
     }
