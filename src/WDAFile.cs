@@ -135,7 +135,7 @@ namespace WDAViewer
                 {
                     break;
                 }
-                if (tracks[i].dtype == 0)
+                if (tracks[i].dtype == (int)TRACK.DTYPE.BIT)
                 {
                     nBits++;
                     if (nBits > 7)
@@ -171,7 +171,7 @@ namespace WDAViewer
             int nBytes = 0;
             foreach (TRACK t in tracks)
             {
-                if (t.dtype == 0)
+                if (t.dtype == (int)TRACK.DTYPE.BIT)
                 {
                     nBits++;
                     if (nBits > 7)
@@ -559,7 +559,7 @@ namespace WDAViewer
                 if (t.en == 1)
                 {
                     string n = "";
-                    if (t.ttype == 2 || t.ttype == 6)
+                    if (t.ttype == (int)TRACK.TKTYPE.DIGITAL || t.ttype == (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL)
                         n = "cD" + t.name;
                     else
                         n = "cA" + t.name;
@@ -634,7 +634,7 @@ namespace WDAViewer
                         else if (t.en == 1)
                         {
                             string n = "";
-                            if (t.ttype == 2 || t.ttype == 6)
+                            if (t.ttype == (int)TRACK.TKTYPE.DIGITAL || t.ttype == (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL)
                                 n = "cD" + t.name;
                             else
                                 n = "cA" + t.name;

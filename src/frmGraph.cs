@@ -63,7 +63,7 @@ namespace WDAViewer
                 }
 
                 Color col = Color.FromArgb(t.gcolor);
-                if (t.ttype == 2 || t.ttype == 6)
+                if (t.ttype == (int)TRACK.TKTYPE.DIGITAL || t.ttype == (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL)
                 {
                     tagD.Add(t);
                     rtgDgt.AddTrace(tl.ToArray(), vl.ToArray(), col);

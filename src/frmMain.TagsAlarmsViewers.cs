@@ -470,7 +470,7 @@ namespace WDAViewer
                     cols.Add("DateTime");
                     foreach (TRACK t in vw.Tags)
                     {
-                        if (t.ttype == 2 || t.ttype == 6)
+                        if (t.ttype == (int)TRACK.TKTYPE.DIGITAL || t.ttype == (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL)
                         {
                             cols.Add("cD" + t.name);
                         }
@@ -571,7 +571,7 @@ namespace WDAViewer
                     {
                         // Only enabled tracks are listed. Types 2 and 6 go to the digital grid,
                         // everything else here.
-                        if (t.en != 0 && (t.ttype != 2 && t.ttype != 6))
+                        if (t.en != 0 && (t.ttype != (int)TRACK.TKTYPE.DIGITAL && t.ttype != (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL))
                         {
                             int i = dtgvXAna.Rows.Add();
                             aRow = dtgvXAna.Rows[i];
@@ -640,7 +640,7 @@ namespace WDAViewer
                     {
                         if (t.en != 0)
                         {
-                            if (t.ttype == 2 || t.ttype == 6)
+                            if (t.ttype == (int)TRACK.TKTYPE.DIGITAL || t.ttype == (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL)
                             {
                                 int i = dtgvXDig.Rows.Add();
                                 aRow = dtgvXDig.Rows[i];

@@ -98,7 +98,7 @@ namespace WDAViewer {
                         else hdLine = n.ToString() + "," + ((DateTime)r["DateTime"]).ToString("dd/MM/yyyy HH:mm:ss") + ",";
                         foreach (TRACK tk in wda.tracks) {
                             if (tk.en == 1) {
-                                if (tk.dtype == 0) {
+                                if (tk.dtype == (int)TRACK.DTYPE.BIT) {
                                     // Record columns are named by a prefix plus the track name: cD
                                     // for dtype 0, cA for the rest. A track without its column
                                     // throws, and the file is reported as failed.
@@ -134,7 +134,7 @@ namespace WDAViewer {
                         else hdLine = n.ToString() + "," + ((DateTime)r["DateTime"]).ToString("dd/MM/yyyy HH:mm:ss") + ",";
                         foreach (TRACK tk in wda.tracks) {
                             if (tk.en == 1) {
-                                if (tk.dtype == 0) colName = "cD" + tk.name;
+                                if (tk.dtype == (int)TRACK.DTYPE.BIT) colName = "cD" + tk.name;
                                 else colName = "cA" + tk.name;
                                 hdLine += r[colName].ToString() + ",";
                             }

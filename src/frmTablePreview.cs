@@ -339,7 +339,7 @@ namespace WDAViewer
                                 // An empty or non-numeric field keeps a white cell.
                                 double dv;
                                 int clr = double.TryParse(sRow, out dv) ? GetColorAlarm(track.alarmID, dv) : Color.White.ToArgb();
-                                if (track.ttype == 2 || track.ttype == 6)
+                                if (track.ttype == (int)TRACK.TKTYPE.DIGITAL || track.ttype == (int)TRACK.TKTYPE.TAG_FLEX_DIGITAL)
                                 {
                                     if (sRow == "0") sRow = track.unitOFF;
                                     else if (sRow == "1") sRow = track.unitON;
