@@ -179,7 +179,7 @@ namespace WDAViewer
 		/// <returns>トラック対応データ</returns>
 		public object GetTrackValue(byte[] rawDat, int ofs)
 		{
-			int	vvv_day, vvv_mon, vvv_hour, vvv_min, vvv_sec;
+			int	day, mon, hour, min, sec;
 
 			switch(dtype) {
 				case (int)DTYPE.BIT:
@@ -225,31 +225,31 @@ namespace WDAViewer
 				{
 					UInt32		val = (UInt32)BitConverter.ToInt32(rawDat, ofs);
 
-					vvv_sec = (int)(val & 0x1f) << 1;
-					vvv_min = (int)(val >> 5) & 0x3f;
-					vvv_hour = (int)(val >> 11) & 0x1f;
-					vvv_day = (int)(val >> 16) & 0x1f;
-					vvv_mon = (int)(val >> 21) & 0x0f;
-					return new DateTime(((int)(val >> 25) & 0x7f) + 1980, vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
+					sec = (int)(val & 0x1f) << 1;
+					min = (int)(val >> 5) & 0x3f;
+					hour = (int)(val >> 11) & 0x1f;
+					day = (int)(val >> 16) & 0x1f;
+					mon = (int)(val >> 21) & 0x0f;
+					return new DateTime(((int)(val >> 25) & 0x7f) + 1980, mon, day, hour, min, sec);
 				}
 				case (int)DTYPE.TIME6:
-					vvv_sec = rawDat[ofs + 0];
-					vvv_min = rawDat[ofs + 1];
-					vvv_hour = rawDat[ofs + 2];
-					vvv_day = rawDat[ofs + 3];
-					vvv_mon = rawDat[ofs + 4];
+					sec = rawDat[ofs + 0];
+					min = rawDat[ofs + 1];
+					hour = rawDat[ofs + 2];
+					day = rawDat[ofs + 3];
+					mon = rawDat[ofs + 4];
 					// The sixth byte is the year counted from 2000. Out-of-range fields make
 					// DateTime throw.
-					return new DateTime(rawDat[ofs + 5] + 2000, vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
+					return new DateTime(rawDat[ofs + 5] + 2000, mon, day, hour, min, sec);
 
 				case (int)DTYPE.TIME8:
 					// Byte 3 (day of week) is skipped; the year is a 16-bit value at bytes 6-7.
-					vvv_sec = rawDat[ofs + 0];
-					vvv_min = rawDat[ofs + 1];
-					vvv_hour = rawDat[ofs + 2];
-					vvv_day = rawDat[ofs + 4];
-					vvv_mon = rawDat[ofs + 5];
-					return new DateTime(BitConverter.ToUInt16(rawDat, ofs + 6), vvv_mon, vvv_day, vvv_hour, vvv_min, vvv_sec);
+					sec = rawDat[ofs + 0];
+					min = rawDat[ofs + 1];
+					hour = rawDat[ofs + 2];
+					day = rawDat[ofs + 4];
+					mon = rawDat[ofs + 5];
+					return new DateTime(BitConverter.ToUInt16(rawDat, ofs + 6), mon, day, hour, min, sec);
 
 				case (int)DTYPE.BCD8:	//8bit BCD
 					// The second argument is the digit count: two digits per byte.

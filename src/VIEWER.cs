@@ -19,7 +19,7 @@ namespace WDAViewer
 		public int		SizeY;		// 縦サイズ（整数）-2147483648～2147483647
 		public TRACK[]	Tags;		// ビューア内の表示トラック
 		/// <summary>
-		/// Default set of one Y axis with range 0 to 100, major step 20 and minor 2. The XML loader
+		/// Default set of one Y axis with range 0 to 100, major step 20 and minor 10. The XML loader
 		/// may replace it.
 		/// </summary>
 		public yAxis[]	YAxis

@@ -238,9 +238,9 @@ namespace WDAViewer
             // so the layout below can treat the two toolbar toggles as bits.
             int mode;
 
-            int lbh_0 = 0;
+            int lbl_height = 0;
 
-            int dff_tp = 0;
+            int dgt_tp = 0;
             int ana_tp = 0;
             int lbl_tp = 0;
 
@@ -256,10 +256,10 @@ namespace WDAViewer
                 // the legend height, 20 per wrapped row, so that space can be reserved before the
                 // graphs are sized. It starts where the drawing pass does, after the name.
                 using (Font lfont = new Font(this.Font, FontStyle.Bold))
-                    lbh_0 = printLabel(g, left + g.MeasureString("[ " + name + " ]", lfont).ToSize().Width, 0, wd, false);
+                    lbl_height = printLabel(g, left + g.MeasureString("[ " + name + " ]", lfont).ToSize().Width, 0, wd, false);
             }
             
-            ana_tp = dff_tp = mb.Top;
+            ana_tp = dgt_tp = mb.Top;
 
             if (this.mode == 1)             //analog
             {
@@ -293,7 +293,7 @@ namespace WDAViewer
                 if (tsbShowLabel.Checked == true)
                 {
                     ana_height -= spaceA_L;
-                    ana_height -= lbh_0;
+                    ana_height -= lbl_height;
 
                     lbl_tp = ana_tp + ana_height + spaceA_L;
                 }
@@ -307,7 +307,7 @@ namespace WDAViewer
             {
                 int tmp = mb.Height;
 
-                tmp -= lbh_0;
+                tmp -= lbl_height;
 
                 // The page height left after the legend is split in the same proportion as the
                 // on-screen panels. For example, a height of 1000, a legend of 40, pn1H of 300 and
@@ -319,7 +319,7 @@ namespace WDAViewer
 
                 // The tops are fixed from the unshrunk heights. The gaps taken off below therefore
                 // appear as blank space at the bottom of each band.
-                ana_tp = dff_tp + dgt_height;
+                ana_tp = dgt_tp + dgt_height;
 
                 lbl_tp = ana_tp + ana_height;
 
@@ -347,7 +347,7 @@ namespace WDAViewer
 
                 rtgDgt.OverRideImage(newImg);
                 rtgDgt.RefreshGraph();
-                g.DrawImage(newImg, new Rectangle(left, dff_tp, wd, dgt_height));
+                g.DrawImage(newImg, new Rectangle(left, dgt_tp, wd, dgt_height));
 
                 rtgDgt.OverRideImage(oldImg);
                 rtgDgt.RefreshGraph();

@@ -1329,9 +1329,9 @@ namespace WDAViewer
             this.dtgvXAna.RowHeadersVisible = false;
             this.dtgvXAna.Size = new System.Drawing.Size(332, 274);
             this.dtgvXAna.TabIndex = 3;
-            this.dtgvXAna.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgvXAxis_CellContentClick);
-            this.dtgvXAna.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dtgvXAxis_CellMouseUp);
-            this.dtgvXAna.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtgvXAxis_DataError);
+            this.dtgvXAna.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtgvXAna_CellContentClick);
+            this.dtgvXAna.CellMouseUp += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dtgvXAna_CellMouseUp);
+            this.dtgvXAna.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dtgvXAna_DataError);
             // 
             // colAnaSel
             // 

@@ -482,10 +482,10 @@ namespace WDAViewer
                     // Get alarm setting from user.
                     AlmTbToAlmObj(alarms);
 
-                    DataView vv = new DataView(records);
+                    DataView dv = new DataView(records);
                     // With distinct false every record is kept, projected to the listed columns in
                     // that order.
-                    DataTable dt = vv.ToTable(false, cols.ToArray());
+                    DataTable dt = dv.ToTable(false, cols.ToArray());
                     // DateTime becomes the key. Two records with the same timestamp make this
                     // throw, and the message goes to the status bar.
                     dt.PrimaryKey = new DataColumn[] { dt.Columns[0] };
@@ -686,25 +686,25 @@ namespace WDAViewer
             // more tags.
             int nT = 0;
             string sTagNo;
-            string sYAcu;
+            string sYAxisNo;
             if (vw == null)
             {
                 sTagNo = "0";
-                sYAcu = "0";
+                sYAxisNo = "0";
             }
             else
             {
                 if (vw.Tags == null || vw.Tags.Length == 0) sTagNo = "0";
                 else { sTagNo = vw.Tags.Length.ToString(); nT = vw.Tags.Length; }
-                if (vw.YAxis == null || vw.YAxis.Length == 0) sYAcu = "0";
-                else { sYAcu = vw.YAxis.Length.ToString(); }
+                if (vw.YAxis == null || vw.YAxis.Length == 0) sYAxisNo = "0";
+                else { sYAxisNo = vw.YAxis.Length.ToString(); }
             }
             // For example, 3 tags and 2 axes give "Name [3 tags, 2 Yaxis]", and 1 tag gives "Name
             // [1 tag, 2 Yaxis]".
-            string tk = " [" + sTagNo + " tag";
-            if (nT > 1) tk = tk + "s";
-            tk = tk + ", " + sYAcu + " Yaxis]";
-            return vw.Name + tk;
+            string counts = " [" + sTagNo + " tag";
+            if (nT > 1) counts = counts + "s";
+            counts = counts + ", " + sYAxisNo + " Yaxis]";
+            return vw.Name + counts;
         }
         /// <summary>
         /// Collect user tag selection from dtgvXA table.
@@ -1015,7 +1015,6 @@ namespace WDAViewer
                 if (tagLt.Count > 0)
                 {
                     curVw.Tags = tagLt.ToArray();
-                    curVw.Name = txtVwName.Text;
                     curVw.Name = txtVwName.Text;
                     // The list text is rebuilt so its tag and axis counts follow the saved values.
                     curLstvVw.Text = GetViewerTitle(curVw);

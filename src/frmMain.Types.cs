@@ -10,26 +10,26 @@ namespace WDAViewer
 		/// </summary>
 		class listCSV
 		{
-			public WDAFile	w;
-			public string	n;
+			public WDAFile	wdaFile;
+			public string	dispName;
 			public string	csvnm = "";
             public int      prgFac = 1;
 
 			public listCSV(WDAFile wda, string name)
 			{
-				w = wda;
-				n = name;
+				wdaFile = wda;
+				dispName = name;
 			}
 			public listCSV(WDAFile wda, string name, string csvname)
 			{
-				w = wda;
-				n = name;
+				wdaFile = wda;
+				dispName = name;
                 csvnm = csvname;
 			}
             public listCSV(WDAFile wda, string name, string csvname, int prgFactor)
             {
-                w = wda;
-                n = name;
+                wdaFile = wda;
+                dispName = name;
                 csvnm = csvname;
                 prgFac = prgFactor;
             }

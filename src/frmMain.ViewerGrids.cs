@@ -5,7 +5,7 @@ namespace WDAViewer
 {
     public partial class frmMain : Form
     {
-        private void dtgvXAxis_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dtgvXAna_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // An exception raised while handling the click is swallowed. This includes a click on
             // the header row, where the row index is -1, so a bad click leaves the grid unchanged.
@@ -24,14 +24,14 @@ namespace WDAViewer
                 // the previous click.
                 if (1 < selARows.Count)
                 {
-                    bool doNoChng = false;
-                    bool selAll = false;
+                    bool inSel = false;
+                    bool setCheck = false;
                     DataGridViewCheckBoxCell cCell = (DataGridViewCheckBoxCell)dtgvXAna.Rows[e.RowIndex].Cells[0];
                     // The new state is the opposite of the clicked cell's current value. Every
                     // selected row gets that state, so mixed rows become uniform.
                     if (Equals(cCell.Value, cCell.FalseValue))
                     {
-                        selAll = true;
+                        setCheck = true;
                     }
                     // Only a click on a row inside the selection counts as a group toggle. A click
                     // outside the selection changes just that row.
@@ -39,16 +39,16 @@ namespace WDAViewer
                     {
                         if (r.Index == e.RowIndex)
                         {
-                            doNoChng = true;
+                            inSel = true;
                             break;
                         }
                     }
-                    if (doNoChng)
+                    if (inSel)
                     {
                         foreach (DataGridViewRow r in selARows)
                         {
                             cCell = (DataGridViewCheckBoxCell)r.Cells[0];
-                            if (selAll)
+                            if (setCheck)
                             {
                                 cCell.Value = cCell.TrueValue;
                             }
@@ -60,7 +60,7 @@ namespace WDAViewer
                     }
                     else
                     {
-                        cCell.Value = selAll;
+                        cCell.Value = setCheck;
                     }
                 }
                 else
@@ -84,7 +84,7 @@ namespace WDAViewer
         /// The selected rows are gathered here on mouse up and used by the next content click. A
         /// read-only grid keeps its previous collection.
         /// </summary>
-        private void dtgvXAxis_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        private void dtgvXAna_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (dtgvXAna.ReadOnly)
             {
@@ -92,7 +92,7 @@ namespace WDAViewer
             }
             dtgvTagACollectSel();
         }
-        private void dtgvXAxis_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void dtgvXAna_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             // Only this one HRESULT is handled, by clearing the offending cell so the grid can
             // redraw. Other data errors are left unhandled here and pass silently, because a
@@ -167,27 +167,27 @@ namespace WDAViewer
                 // collection.
                 if (1 < selDRows.Count)
                 {
-                    bool doNoChng = false;
-                    bool selAll = false;
+                    bool inSel = false;
+                    bool setCheck = false;
                     DataGridViewCheckBoxCell cCell = (DataGridViewCheckBoxCell)dtgvXDig.Rows[e.RowIndex].Cells[0];
                     if (Equals(cCell.Value, cCell.FalseValue))
                     {
-                        selAll = true;
+                        setCheck = true;
                     }
                     foreach (DataGridViewRow r in selDRows)
                     {
                         if (r.Index == e.RowIndex)
                         {
-                            doNoChng = true;
+                            inSel = true;
                             break;
                         }
                     }
-                    if (doNoChng)
+                    if (inSel)
                     {
                         foreach (DataGridViewRow r in selDRows)
                         {
                             cCell = (DataGridViewCheckBoxCell)r.Cells[0];
-                            if (selAll)
+                            if (setCheck)
                             {
                                 cCell.Value = cCell.TrueValue;
                             }
@@ -199,7 +199,7 @@ namespace WDAViewer
                     }
                     else
                     {
-                        cCell.Value = selAll;
+                        cCell.Value = setCheck;
                     }
                 }
                 else

@@ -264,20 +264,20 @@ namespace WDAViewer {
                     // result other than success stops the batch.
                     if (lstFilToCSV.Count > 1) {
                         int nCurConvert = 1;
-                        string sAmoutFile = lstFilToCSV.Count.ToString();
+                        string sAmountFile = lstFilToCSV.Count.ToString();
 
                         // Cancellation is also checked here before each file starts.
                         foreach (listCSV csv in lstFilToCSV) {
                             // loop convert
-                            string saveCsv = Path.GetFileNameWithoutExtension(csv.n);
+                            string saveCsv = Path.GetFileNameWithoutExtension(csv.dispName);
                             // check abort
                             if (bgwkSaveToCSV.CancellationPending) {
                                 bgwkSaveToCSV.ReportProgress(-1);
                                 convResult = CONVRESP.aborted;
                                 break;
                             }
-                            SetFileProgress(saveCsv, "Converting...( " + nCurConvert.ToString() + "/" + sAmoutFile + " )");
-                            convResult = ConvertToCSV(csv.w, csv.n, csvPath + @"\" + saveCsv + ".csv");
+                            SetFileProgress(saveCsv, "Converting...( " + nCurConvert.ToString() + "/" + sAmountFile + " )");
+                            convResult = ConvertToCSV(csv.wdaFile, csv.dispName, csvPath + @"\" + saveCsv + ".csv");
                             if (convResult != CONVRESP.success) break;
 
                             nCurConvert = nCurConvert + 1;
@@ -288,7 +288,7 @@ namespace WDAViewer {
                         listCSV csv = lstFilToCSV[0];
                         string saveCsv = Path.GetFileNameWithoutExtension(csv.csvnm);
                         SetFileProgress(saveCsv, "Converting...( 1/1 )");
-                        convResult = ConvertToCSV(csv.w, csv.n, csvPath + @"\" + saveCsv + ".csv");
+                        convResult = ConvertToCSV(csv.wdaFile, csv.dispName, csvPath + @"\" + saveCsv + ".csv");
                     }
                 } else {
                     listCSV csv = lstFilToCSV[0];

@@ -356,8 +356,8 @@ namespace WDAViewer
             this.tsCmbRecPerPage.Name = "tsCmbRecPerPage";
             this.tsCmbRecPerPage.Size = new System.Drawing.Size(50, 23);
             this.tsCmbRecPerPage.Text = "100";
-            this.tsCmbRecPerPage.SelectedIndexChanged += new System.EventHandler(this.cmbRecPerPage_SelectedIndexChanged);
-            this.tsCmbRecPerPage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbRecPerPage_KeyPress);
+            this.tsCmbRecPerPage.SelectedIndexChanged += new System.EventHandler(this.tsCmbRecPerPage_SelectedIndexChanged);
+            this.tsCmbRecPerPage.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tsCmbRecPerPage_KeyPress);
             // 
             // tsbRecFirst
             // 
@@ -371,7 +371,7 @@ namespace WDAViewer
             this.tsbRecFirst.Size = new System.Drawing.Size(35, 22);
             this.tsbRecFirst.Text = "|<<";
             this.tsbRecFirst.ToolTipText = "First Page";
-            this.tsbRecFirst.Click += new System.EventHandler(this.btnRecFirst_Click);
+            this.tsbRecFirst.Click += new System.EventHandler(this.tsbRecFirst_Click);
             // 
             // tsbRecPrev
             // 
@@ -385,7 +385,7 @@ namespace WDAViewer
             this.tsbRecPrev.Size = new System.Drawing.Size(23, 22);
             this.tsbRecPrev.Text = "<";
             this.tsbRecPrev.ToolTipText = "Previous Page";
-            this.tsbRecPrev.Click += new System.EventHandler(this.btnRecPrev_Click);
+            this.tsbRecPrev.Click += new System.EventHandler(this.tsbRecPrev_Click);
             // 
             // toolStripLabel2
             // 
@@ -415,7 +415,7 @@ namespace WDAViewer
             this.tsbRecNext.Size = new System.Drawing.Size(23, 22);
             this.tsbRecNext.Text = ">";
             this.tsbRecNext.ToolTipText = "Next Page";
-            this.tsbRecNext.Click += new System.EventHandler(this.btnRecNext_Click);
+            this.tsbRecNext.Click += new System.EventHandler(this.tsbRecNext_Click);
             // 
             // tsbRecLast
             // 
@@ -429,7 +429,7 @@ namespace WDAViewer
             this.tsbRecLast.Size = new System.Drawing.Size(35, 22);
             this.tsbRecLast.Text = ">>|";
             this.tsbRecLast.ToolTipText = "Last Page";
-            this.tsbRecLast.Click += new System.EventHandler(this.btnRecLast_Click);
+            this.tsbRecLast.Click += new System.EventHandler(this.tsbRecLast_Click);
             // 
             // prnDocTable
             // 

@@ -444,12 +444,12 @@ namespace WDAViewer
                 tsCmbRecPage.Items.Add(i + 1);
             }
         }
-        private void cmbRecPerPage_SelectedIndexChanged(object sender, EventArgs e)
+        private void tsCmbRecPerPage_SelectedIndexChanged(object sender, EventArgs e)
         {
             calPage();
             ShowRecordTable(curPage);
         }
-        private void cmbRecPerPage_KeyPress(object sender, KeyPressEventArgs e)
+        private void tsCmbRecPerPage_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == 13)
             {
@@ -457,7 +457,7 @@ namespace WDAViewer
                 ShowRecordTable(curPage);
             }
         }
-        private void btnRecFirst_Click(object sender, EventArgs e)
+        private void tsbRecFirst_Click(object sender, EventArgs e)
         {
             if (curPage == 1)
                 return;
@@ -488,7 +488,7 @@ namespace WDAViewer
             curPage = int.Parse(tsCmbRecPage.Text);
             ShowRecordTable(curPage);
         }
-        private void btnRecNext_Click(object sender, EventArgs e)
+        private void tsbRecNext_Click(object sender, EventArgs e)
         {
             if (curPage < nPage)
             {
@@ -497,7 +497,7 @@ namespace WDAViewer
                 ShowRecordTable(curPage);
             }
         }
-        private void btnRecLast_Click(object sender, EventArgs e)
+        private void tsbRecLast_Click(object sender, EventArgs e)
         {
             if (curPage == nPage)
                 return;
@@ -505,7 +505,7 @@ namespace WDAViewer
             tsCmbRecPage.Text = curPage.ToString();
             ShowRecordTable(curPage);
         }
-        private void btnRecPrev_Click(object sender, EventArgs e)
+        private void tsbRecPrev_Click(object sender, EventArgs e)
         {
             if (curPage > 1)
             {

@@ -217,7 +217,7 @@ namespace WDAViewer
             this.tsbZmIn.Name = "tsbZmIn";
             this.tsbZmIn.Size = new System.Drawing.Size(32, 28);
             this.tsbZmIn.Text = "zIn";
-            this.tsbZmIn.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsbZmIn.Click += new System.EventHandler(this.tsbZmIn_Click);
             // 
             // tsbZmOut
             // 
@@ -229,7 +229,7 @@ namespace WDAViewer
             this.tsbZmOut.Name = "tsbZmOut";
             this.tsbZmOut.Size = new System.Drawing.Size(32, 28);
             this.tsbZmOut.Text = "zOut";
-            this.tsbZmOut.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.tsbZmOut.Click += new System.EventHandler(this.tsbZmOut_Click);
             // 
             // toolStripLabel2
             // 

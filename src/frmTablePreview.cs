@@ -467,14 +467,14 @@ namespace WDAViewer
         {
         }
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsbZmIn_Click(object sender, EventArgs e)
         {
             // The zoom list runs from 500% down to 10%, so a lower index zooms in.
             if (tscmbZoom.SelectedIndex > 0)
                 tscmbZoom.SelectedIndex--;
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void tsbZmOut_Click(object sender, EventArgs e)
         {
             if (tscmbZoom.SelectedIndex + 1 < tscmbZoom.Items.Count)
                 tscmbZoom.SelectedIndex++;

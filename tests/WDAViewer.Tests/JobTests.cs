@@ -303,7 +303,7 @@ namespace WDAViewer.Tests
                 foreach (string grid in new[] { "dtgvXAna", "dtgvXDig" })
                 {
                     DataGridView x = Get<DataGridView>(grid);
-                    string click = grid == "dtgvXAna" ? "dtgvXAxis_CellContentClick" : "dtgvXDig_CellContentClick";
+                    string click = grid == "dtgvXAna" ? "dtgvXAna_CellContentClick" : "dtgvXDig_CellContentClick";
                     string collect = grid == "dtgvXAna" ? "dtgvTagACollectSel" : "dtgvTagDCollectSel";
                     x.ClearSelection();
                     x.Rows[0].Cells[0].Value = false;
@@ -329,7 +329,7 @@ namespace WDAViewer.Tests
                     xa.ClearSelection();
                     xa.Rows[0].Cells[0].Selected = true;
                     Ui.Call(main, "dtgvTagACollectSel");
-                    Ui.Call(main, "dtgvXAxis_CellContentClick", xa, new DataGridViewCellEventArgs(0, 0));
+                    Ui.Call(main, "dtgvXAna_CellContentClick", xa, new DataGridViewCellEventArgs(0, 0));
                     Ui.Click(main, "btnVwApply");
                     Assert.Equal(3 + k, vw.Tags.Length);
                     Ui.Call(main, "lstvVw_MouseUp", null, null);
@@ -382,7 +382,7 @@ namespace WDAViewer.Tests
                 end.Value = new DateTime(2026, 3, 2, 9, 0, 0);
                 Ui.Call(tb, "tsbApply_Click", null, EventArgs.Empty);
                 Assert.Equal(0, g.Rows.Count);
-                Ui.Call(tb, "cmbRecPerPage_KeyPress", null, new KeyPressEventArgs('\r'));
+                Ui.Call(tb, "tsCmbRecPerPage_KeyPress", null, new KeyPressEventArgs('\r'));
                 Assert.Equal(0, g.Rows.Count);
                 // A start a day early and an end a day late, though their times of day fall inside, go back to the recording's bounds.
                 start.Value = new DateTime(2026, 3, 1, 9, 0, 0);
@@ -391,7 +391,7 @@ namespace WDAViewer.Tests
                 Assert.Equal(new[] { new DateTime(2026, 3, 2, 8, 0, 0), new DateTime(2026, 3, 2, 9, 59, 0) }, new[] { start.Value, end.Value });
                 Assert.Equal(100, g.Rows.Count);
 
-                Ui.Call(tb, "btnRecNext_Click", null, EventArgs.Empty);
+                Ui.Call(tb, "tsbRecNext_Click", null, EventArgs.Empty);
                 Assert.Equal(20, g.Rows.Count);
                 Assert.Equal(new object[] { 101, 20.0, 200.0, "OFF", "OPEN" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Where(c => c.ColumnIndex != 1).Select(c => c.Value));
 
@@ -401,7 +401,7 @@ namespace WDAViewer.Tests
                 Assert.Equal(100, g.Rows.Count);
                 Assert.Equal(11, g.Rows[0].Cells[0].Value);
                 Assert.Equal("1", Ui.Get<ToolStripComboBox>(tb, "tsCmbRecPage").Text);
-                Ui.Call(tb, "btnRecNext_Click", null, EventArgs.Empty);
+                Ui.Call(tb, "tsbRecNext_Click", null, EventArgs.Empty);
                 Assert.Equal(10, g.Rows.Count);
 
                 Ui.WhenShown<frmTableSetting>(s => { Ui.Get<CheckedListBox>(s, "clbTags").SetItemChecked(0, false); Ui.Click(s, "btnOK"); });
