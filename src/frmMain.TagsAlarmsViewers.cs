@@ -1117,11 +1117,14 @@ namespace WDAViewer
             if (dtgvYAxis.Rows.Count > 1)
             {
                 DataGridViewComboBoxColumn refy_nm = (DataGridViewComboBoxColumn)dtgvXAna.Columns[7];
+                // A row counts as selected only when its id cell is selected. The selection is noted
+                // first, as removing the current row selects the row before it.
+                bool[] sel = new bool[dtgvYAxis.Rows.Count];
+                for (int k = 0; k < sel.Length; k++) sel[k] = dtgvYAxis.Rows[k].Cells[0].Selected;
                 // Remove Y axis row, from the last so that no row is skipped; the last axis left stays.
                 for (int k = dtgvYAxis.Rows.Count - 1; k >= 0; k--)
                 {
-                    // A row counts as selected only when its id cell is selected.
-                    if (dtgvYAxis.Rows[k].Cells[0].Selected && dtgvYAxis.Rows.Count > 1)
+                    if (sel[k] && dtgvYAxis.Rows.Count > 1)
                     {
                         dtgvYAxis.Rows.RemoveAt(k);
                     }

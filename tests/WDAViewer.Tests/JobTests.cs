@@ -344,6 +344,11 @@ namespace WDAViewer.Tests
                 y.Rows[1].Cells[0].Selected = y.Rows[2].Cells[0].Selected = true;
                 Ui.Click(main, "btnVwRemY");
                 Assert.Equal(new object[] { "1", "2" }, y.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                // The last axis clicked: it alone goes, though its removal moves the selection up.
+                Ui.Click(main, "btnVwAddY");
+                y.CurrentCell = y.Rows[2].Cells[0];
+                Ui.Click(main, "btnVwRemY");
+                Assert.Equal(2, y.Rows.Count);
                 y.SelectAll();
                 Ui.Click(main, "btnVwRemY");
                 Assert.Equal(1, y.Rows.Count);
