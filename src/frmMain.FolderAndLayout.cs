@@ -221,7 +221,7 @@ namespace WDAViewer
         }
 
         /// <summary>
-        /// Opens a layout file: its alarms, the tags' colours and alarms, and its viewers.
+        /// Opens a layout file: its alarms, the tags' colours, alarms and Y axes, and its viewers.
         /// </summary>
         private void tsbOpenCfg_Click(object sender, EventArgs e)
         {
@@ -238,6 +238,12 @@ namespace WDAViewer
             btnAlmRemove.Enabled = alarms.Count > 0;
             ResetTagAlmValue();
             TagAlmObjToTagAlmTb(cfg.Setting.Tags);
+            // The tags' Y axes go straight to the file's tracks, which ShowViewer copies to the viewers.
+            foreach (TRACK t in cfg.Setting.Tags ?? new TRACK[0])
+            {
+                TRACK tk = tracks.Find(k => k.no == t.no);
+                if (tk != null) tk.yxID = t.yxID;
+            }
             viewers = new List<VIEWER>(cfg.Setting.Viewers ?? new VIEWER[0]);
             InitViewer();
         }

@@ -654,6 +654,13 @@ namespace WDAViewer.Tests
             AddViewer();
             Ui.Run(() =>
             {
+                // Temp on a second axis, TempAx.
+                Ui.Click(main, "btnVwAddY");
+                DataGridView y = Get<DataGridView>("dtgvYAxis");
+                y.Rows[1].Cells[1].Value = "TempAx";
+                Ui.Call(main, "dtgvYAxis_CellEndEdit", y, new DataGridViewCellEventArgs(1, 1));
+                Get<DataGridView>("dtgvXAna").Rows[0].Cells[7].Value = "2";
+                Ui.Click(main, "btnVwApply");
                 Get<InitFileXML>("initFile").Setting.recentCfgFile = cfg;
                 Ui.WhenShown(f => f.Text.StartsWith("Save"), f => Ui.Press(f, "Save"));
                 Ui.Call(main, "tsbSaveCfg_Click", null, EventArgs.Empty);
@@ -672,7 +679,13 @@ namespace WDAViewer.Tests
                 Assert.Equal("Alarm 1", Get<DataGridView>("dtgvAlarm").Rows[0].Cells[1].Value);
                 DataGridViewRow temp = Get<DataGridView>("dtgvTag").Rows[2];
                 Assert.Equal(new object[] { "Alarm 1", Color.Black.ToArgb() }, new object[] { temp.Cells[8].Value, temp.Cells[6].Style.BackColor.ToArgb() });
-                Assert.Equal("New Viewer 0 [4 tags, 1 Yaxis]", Get<ListView>("lstvVw").Items[0].Text);
+                Assert.Equal("New Viewer 0 [4 tags, 2 Yaxis]", Get<ListView>("lstvVw").Items[0].Text);
+                // Shown, the viewer keeps Temp on its second axis.
+                Get<TabControl>("tabChart").SelectedIndex = 2;
+                Get<ListView>("lstvVw").Items[0].Selected = true;
+                Ui.Click(main, "btnVwShowGraph");
+                Ui.Open<frmGraph>().Close();
+                Assert.Equal(1, Get<List<VIEWER>>("viewers")[0].Tags.First(t => t.name == "Temp").yxID);
             });
             CloseMain();
         }
