@@ -136,9 +136,10 @@ namespace WDAViewer
         //------------------------------------------------------------------
         private void tsbRefresh_Click(object sender, EventArgs e)
         {
-            // Re-assigning the document makes the preview control run PrintPage again, so toggle
-            // changes appear.
+            // Re-assigning the document and invalidating the preview makes the preview control run
+            // PrintPage again, so toggle changes appear.
             prnPreCtrl.Document = prnDoc;
+            prnPreCtrl.InvalidatePreview();
         }
 
 
@@ -152,6 +153,7 @@ namespace WDAViewer
                 prnDoc.PrinterSettings = prnSet = pgSetDlg.PrinterSettings;
                 prnDoc.DefaultPageSettings = pgSet = pgSetDlg.PageSettings;
                 prnPreCtrl.Document = prnDoc;
+                prnPreCtrl.InvalidatePreview();
             }
         }
 

@@ -128,9 +128,10 @@ namespace WDAViewer
         {
             tscmbPage.Text = "";
             vrPrint = true;            
-            // Assigning the document again makes the preview control regenerate its pages, which
-            // runs BeginPrint and PrintPage again.
+            // Assigning the document again and invalidating the preview makes the preview control
+            // regenerate its pages, which runs BeginPrint and PrintPage again.
             prnPreCtrl.Document = prnDoc;
+            prnPreCtrl.InvalidatePreview();
         }
 
         private void tsbPageSetup_Click(object sender, EventArgs e)
@@ -142,6 +143,7 @@ namespace WDAViewer
                 tscmbPage.Text = "";
                 vrPrint = true;                
                 prnPreCtrl.Document = prnDoc;
+                prnPreCtrl.InvalidatePreview();
                 prnPreCtrl.StartPage = 0;
                 tscmbPage.Text = "1";
             }

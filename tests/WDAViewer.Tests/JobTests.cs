@@ -449,8 +449,15 @@ namespace WDAViewer.Tests
                     doc.PrinterSettings.PrintRange = PrintRange.AllPages;
                     Ui.Set(p, "vrPrint", true);
 
+                    // The page chosen in Page Setup is drawn at once.
+                    PrintPreviewControl pc = Ui.Get<PrintPreviewControl>(p, "prnPreCtrl");
+                    pc.Refresh();
+                    int drawn = 0;
+                    doc.PrintPage += (s, e) => drawn++;
                     Ui.WhenShown(f => f.Text == "Page Setup", d => { Ui.Find<RadioButton>(d, "Landscape").Checked = true; Ui.Press(d, "OK"); });
                     Ui.Get<ToolStripButton>(p, "tsbPageSetup").PerformClick();
+                    pc.Refresh();
+                    Assert.True(drawn > 0);
                     p.Close();
                 });
                 Ui.Call(tb, "tsbPrint_Click", null, EventArgs.Empty);
@@ -494,8 +501,19 @@ namespace WDAViewer.Tests
                 Assert.Equal(37, Ui.Get<System.Drawing.Printing.PageSettings>(gr, "pgSet").Margins.Left);
                 Ui.WhenShown<frmGraphPreview>(p =>
                 {
+                    // A toggle and Preview, then Page Setup: each time the preview draws its page again.
+                    PrintPreviewControl pc = Ui.Get<PrintPreviewControl>(p, "prnPreCtrl");
+                    pc.Refresh();
+                    int drawn = 0;
+                    Ui.Get<PrintDocument>(p, "prnDoc").PrintPage += (s, e) => drawn++;
+                    Ui.Get<ToolStripButton>(p, "tsbDigital").PerformClick();
+                    Ui.Get<ToolStripButton>(p, "tsbRefresh").PerformClick();
+                    pc.Refresh();
+                    Assert.Equal(1, drawn);
                     Ui.WhenShown(d => d.Text == "Page Setup", d => { Ui.Find<RadioButton>(d, "Landscape").Checked = true; Ui.Press(d, "OK"); });
                     Ui.Get<ToolStripButton>(p, "tsbPageSetup").PerformClick();
+                    pc.Refresh();
+                    Assert.Equal(2, drawn);
                     p.Close();
                 });
                 Ui.Call(gr, "tsbPrint_Click", null, EventArgs.Empty);
